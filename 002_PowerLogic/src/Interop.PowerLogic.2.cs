@@ -18,6 +18,12 @@ namespace PowerLogic
         
         // NOTE: contains only instance (non-static) members
         
+        [DispIdAttribute(16001)]
+        public virtual extern Component Component { [return: MarshalAs(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(16002)]
+        public virtual extern bool selected { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
+        
         /// <summary>
         /// DISPID for method get_PositionY
         /// </summary>
@@ -77,6 +83,24 @@ namespace PowerLogic
     [ComImportAttribute()]
     public interface IPowerLogicApp
     {
+        
+        /// <summary>
+        /// DISPID for property Visible
+        /// </summary>
+        [DispIdAttribute(10001)]
+        bool Visible { get; set; }
+        
+        /// <summary>
+        /// DISPID for property Version
+        /// </summary>
+        [DispIdAttribute(10002)]
+        string Version { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        /// <summary>
+        /// DISPID for property ActiveDocument
+        /// </summary>
+        [DispIdAttribute(10003)]
+        Document ActiveDocument { [return: MarshalAs(UnmanagedType.Interface)] get; }
         
         /// <summary>
         /// DISPID for method Quit
@@ -322,6 +346,12 @@ namespace PowerLogic
     {
         
         /// <summary>
+        /// DISPID for property Count
+        /// </summary>
+        [DispIdAttribute(21001)]
+        int Count { get; }
+        
+        /// <summary>
         /// DISPID for method GetEnumerator
         /// </summary>
         [DispIdAttribute(-4)]
@@ -366,6 +396,51 @@ namespace PowerLogic
     {
         
         /// <summary>
+        /// DISPID for property Name
+        /// </summary>
+        [DispIdAttribute(15001)]
+        string Name { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        /// <summary>
+        /// DISPID for property selected
+        /// </summary>
+        [DispIdAttribute(15002)]
+        bool selected { get; set; }
+        
+        /// <summary>
+        /// DISPID for property Attributes
+        /// </summary>
+        [DispIdAttribute(15003)]
+        Attributes Attributes { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        
+        /// <summary>
+        /// DISPID for property PCBDecal
+        /// </summary>
+        [DispIdAttribute(15004)]
+        string PCBDecal { [return: MarshalAs(UnmanagedType.BStr)] get; [param: MarshalAs(UnmanagedType.BStr)] set; }
+        
+        /// <summary>
+        /// DISPID for property PartTypeLogic
+        /// </summary>
+        [DispIdAttribute(15005)]
+        string PartTypeLogic { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        /// <summary>
+        /// DISPID for method get_PartType
+        /// </summary>
+        [DispIdAttribute(15006)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string get_PartType([InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool updateCommon, [InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool keepLocal);
+        
+        /// <summary>
+        /// DISPID for method set_PartType
+        /// </summary>
+        [DispIdAttribute(15006)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        void set_PartType([InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool updateCommon, [InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool keepLocal, [InAttribute()] [MarshalAs(UnmanagedType.BStr)] string pVal);
+        
+        /// <summary>
         /// DISPID for method Delete
         /// </summary>
         [DispIdAttribute(15501)]
@@ -388,6 +463,30 @@ namespace PowerLogic
     [ComImportAttribute()]
     public interface IPowerLogicDoc
     {
+        
+        /// <summary>
+        /// DISPID for property FullName
+        /// </summary>
+        [DispIdAttribute(11001)]
+        string FullName { [return: MarshalAs(UnmanagedType.BStr)] get; }
+        
+        /// <summary>
+        /// DISPID for property ActiveSheet
+        /// </summary>
+        [DispIdAttribute(11002)]
+        Sheet ActiveSheet { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        
+        /// <summary>
+        /// DISPID for property Components
+        /// </summary>
+        [DispIdAttribute(11003)]
+        objects Components { [return: MarshalAs(UnmanagedType.Interface)] get; }
+        
+        /// <summary>
+        /// DISPID for property ActiveView
+        /// </summary>
+        [DispIdAttribute(11004)]
+        View ActiveView { [return: MarshalAs(UnmanagedType.Interface)] get; }
         
         /// <summary>
         /// DISPID for method set_GridY

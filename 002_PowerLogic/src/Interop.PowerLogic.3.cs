@@ -284,6 +284,12 @@ namespace PowerLogic
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPowerLogicGate
 	{
+		[DispId(16001)]
+		Component Component { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+		[DispId(16002)]
+		bool selected { get; set; }
+
 		[DispId(16010)]
 		double get_PositionY([In] PlogUnit unit = PlogUnit.plogUnitCurrent);
 
@@ -373,6 +379,9 @@ namespace PowerLogic
 	[TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IPowerLogicObjs : System.Collections.IEnumerable
 	{
+		[DispId(19001)]
+		int Count { get; }
+
 		[DispId(-4)]
 		[TypeLibFunc(TypeLibFuncFlags.FRestricted)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
@@ -432,6 +441,9 @@ namespace PowerLogic
 	[DefaultMember("Name")]
 	public interface IPowerLogicSheet
 	{
+		[DispId(13001)]
+		objects Components { [return: MarshalAs(UnmanagedType.Interface)] get; }
+
 		[DispId(13500)]
 		void Activate();
 

@@ -30,6 +30,8 @@ namespace PowerLogic
     [ComImport, TypeLibType((short)2), ClassInterface(ClassInterfaceType.None), Guid("91D6BD1D-246D-11D2-8643-3AE4EC000000"), DefaultMember("Name")]
     public class SheetClass : IPowerLogicSheet, Sheet
     {
+        [DispId(13001)]
+        public virtual extern objects Components { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(13500), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public virtual extern void Activate();
         [DispId(13501), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)]
@@ -42,6 +44,8 @@ namespace PowerLogic
     [ComImport, Guid("91D6BD18-246D-11D2-8643-3AE4EC000000"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class objectsClass : IPowerLogicObjs, objects, System.Collections.IEnumerable
     {
+        [DispId(19001)]
+        public virtual extern int Count { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] get; }
         /// <summary>
         /// Same enumerator marshaling as the sheet collection, so foreach walks the objects through
         /// IEnumVARIANT.
@@ -79,6 +83,8 @@ namespace PowerLogic
     [ComImport, Guid("91D6BD16-246D-11D2-8643-3AE4EC000000"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("PowerLogic._PowerLogicViewEvents\0\0")]
     public class ViewClass : IPowerLogicView, View, _PowerLogicViewEvents_Event
     {
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _PowerLogicViewEvents_ChangeEventHandler Change;
         /// <summary>
         /// Each coordinate getter takes a unit; the default, plogUnitCurrent, leaves the choice of
         /// unit to the server's current setting.

@@ -13,11 +13,36 @@ namespace PowerLogic {
     /// layer wires the application's event interface to the _Event interface this class implements.
     /// </summary>
     [GuidAttribute("91D6BD01-246D-11D2-8643-3AE4EC000000")]
-    [ComImportAttribute()]
     [TypeLibTypeAttribute(((short)(11)))]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("PowerLogic._PowerLogicAppEvents\0\0")]
     public class ApplicationClass : IPowerLogicApp, Application, _PowerLogicAppEvents_Event {
+        [DispIdAttribute(10001)]
+        public virtual extern bool Visible { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
+        
+        [DispIdAttribute(10002)]
+        public virtual extern string Version { [return: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(10003)]
+        public virtual extern Document ActiveDocument { [return: MarshalAsAttribute(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern event _PowerLogicAppEvents_ProgressChangeEventHandler ProgressChange;
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern event _PowerLogicAppEvents_ServerBusyEventHandler ServerBusy;
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern event _PowerLogicAppEvents_OverwriteLibraryItemPromptEventHandler OverwriteLibraryItemPrompt;
+        
+        /// <summary>
+        /// These two events share their names with the methods Quit and OpenDocument, so they are
+        /// implemented explicitly; handlers are attached through the _PowerLogicAppEvents_Event interface.
+        /// </summary>
+        event _PowerLogicAppEvents_QuitEventHandler _PowerLogicAppEvents_Event.Quit { add { throw new NotSupportedException(); } remove { throw new NotSupportedException(); } }
+        
+        event _PowerLogicAppEvents_OpenDocumentEventHandler _PowerLogicAppEvents_Event.OpenDocument { add { throw new NotSupportedException(); } remove { throw new NotSupportedException(); } }
+        
         /// <summary>
         /// Each DispId must match the type library's dispatch id for the member. Changing one makes
         /// late-bound calls reach a different member or fail.
@@ -230,6 +255,9 @@ namespace PowerLogic {
     [TypeLibTypeAttribute(((short)(2)))]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class AttributesClass : IPowerLogicAttrs, Attributes, System.Collections.IEnumerable {
+        [DispIdAttribute(21001)]
+        public virtual extern int Count { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
         /// <summary>
         /// DispId -4 is DISPID_NEWENUM, adapted to IEnumerator by the custom marshaler so foreach
         /// works.
@@ -273,6 +301,30 @@ namespace PowerLogic {
     [TypeLibTypeAttribute(((short)(2)))]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     public class ComponentClass : IPowerLogicComp, Component {
+        [DispIdAttribute(15001)]
+        public virtual extern string Name { [return: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(15002)]
+        public virtual extern bool selected { [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
+        
+        [DispIdAttribute(15003)]
+        public virtual extern Attributes Attributes { [return: MarshalAsAttribute(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(15004)]
+        public virtual extern string PCBDecal { [return: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; [param: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] set; }
+        
+        [DispIdAttribute(15005)]
+        public virtual extern string PartTypeLogic { [return: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(15006)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [return: MarshalAsAttribute(UnmanagedType.BStr)]
+        public virtual extern string get_PartType([InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool updateCommon, [InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool keepLocal);
+        
+        [DispIdAttribute(15006)]
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern void set_PartType([InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool updateCommon, [InAttribute()] [OptionalAttribute()] [DefaultParameterValueAttribute(true)] bool keepLocal, [InAttribute()] [MarshalAsAttribute(UnmanagedType.BStr)] string pVal);
+        
         [DispIdAttribute(15501)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
         public virtual extern void Delete();
@@ -290,11 +342,30 @@ namespace PowerLogic {
     /// Document wrapper. Its event source interface is wired the same way as the application's.
     /// </summary>
     [GuidAttribute("91D6BD14-246D-11D2-8643-3AE4EC000000")]
-    [ComImportAttribute()]
     [TypeLibTypeAttribute(((short)(2)))]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("PowerLogic._PowerLogicDocEvents\0\0")]
     public class DocumentClass : IPowerLogicDoc, Document, _PowerLogicDocEvents_Event {
+        [DispIdAttribute(11001)]
+        public virtual extern string FullName { [return: MarshalAsAttribute(UnmanagedType.BStr)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(11002)]
+        public virtual extern Sheet ActiveSheet { [return: MarshalAsAttribute(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(11003)]
+        public virtual extern objects Components { [return: MarshalAsAttribute(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [DispIdAttribute(11004)]
+        public virtual extern View ActiveView { [return: MarshalAsAttribute(UnmanagedType.Interface)] [MethodImplAttribute(MethodImplOptions.InternalCall)] get; }
+        
+        [method: MethodImplAttribute(MethodImplOptions.InternalCall)]
+        public virtual extern event _PowerLogicDocEvents_SelectionChangeEventHandler SelectionChange;
+        
+        /// <summary>
+        /// Shares its name with the method Save, so it is implemented explicitly.
+        /// </summary>
+        event _PowerLogicDocEvents_SaveEventHandler _PowerLogicDocEvents_Event.Save { add { throw new NotSupportedException(); } remove { throw new NotSupportedException(); } }
+        
         /// <summary>
         /// The setter and getter share DispId 11015 because they are the put and get halves of one
         /// parameterised property. In the setter the new value, pGridY, comes last, after the two

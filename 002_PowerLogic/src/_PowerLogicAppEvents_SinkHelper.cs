@@ -42,10 +42,10 @@ namespace PowerLogic
 
         public _PowerLogicAppEvents_OverwriteLibraryItemPromptEventHandler m_OverwriteLibraryItemPromptDelegate;
     
-        public void OverwriteLibraryItemPrompt(string itemName, ref object result)
+        public void OverwriteLibraryItemPrompt(string itemName, out object result)
         {
-            // The handler's out value is written back through the ref parameter as the prompt's
-            // answer; with no handler, result keeps the value the caller passed in.
+            // The handler's out value is the prompt's answer; with no handler it is null.
+            result = null;
             if (m_OverwriteLibraryItemPromptDelegate != null) m_OverwriteLibraryItemPromptDelegate(itemName, out result);
         }
 
