@@ -150,7 +150,7 @@ namespace CADKit.PADS
 			lblBanner.Text = "PADS Logic Adapter - Not connected to PADS Logic";
 			try 
 			{
-				comApp = (PowerLogic.Application)Activator.CreateInstance(Type.GetTypeFromProgID("PowerLogic.Application"));
+				comApp = (PowerLogic.Application)Microsoft.VisualBasic.Interaction.CreateObject("PowerLogic.Application");
 
 				if (comApp != null)
 				{
@@ -1034,7 +1034,7 @@ namespace CADKit.PADS
 					PowerLogic.Sheet plSheet = plDoc.ActiveSheet;
 					if (plSheet != null)
 					{
-                        PowerLogic.Gate plGate = plSheet.AddGate(strSymbolName, "", -1, -2147483648.0, -2147483648.0, PowerLogic.PlogUnit.plogUnitsDefault);
+                        PowerLogic.Gate plGate = plSheet.AddGate(strSymbolName, "", -1, -2147483648.0, -2147483648.0, PowerLogic.PlogUnit.plogUnitCurrent);
 
                         PowerLogic.Component plComp = plGate.Component ;				
 						PowerLogic.Attributes plAttributes = plComp.Attributes;

@@ -365,7 +365,7 @@ namespace CADKit.SolidEdge
 
 			try 
 			{
-				comApp = (SolidEdgeFramework.Application) System.Activator.CreateInstance(Type.GetTypeFromProgID("SolidEdge.Application"));
+				comApp = (SolidEdgeFramework.Application) Microsoft.VisualBasic.Interaction.CreateObject("SolidEdge.Application");
 				if (comApp != null) 
 				{
 					comApp.Visible = true;
@@ -646,7 +646,7 @@ namespace CADKit.SolidEdge
 			int nFndIdx;
 			string strPropSetName, strPropName;
 			PropertySets comProps = (PropertySets) prtDoc.Properties;
-			foreach (Properties comPropSet in comProps)
+			foreach (SolidEdgeFramework.Properties comPropSet in comProps)
 				{
 				if (comPropSet != null && comPropSet.Count > 0) 
 					{

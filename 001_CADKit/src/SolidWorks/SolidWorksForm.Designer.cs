@@ -422,7 +422,7 @@ namespace CADKit.SolidWorks
 			
 			try
 			{
-				comApp = (SldWorks.SldWorks)System.Activator.CreateInstance(System.Type.GetTypeFromProgID("SldWorks.Application"));
+				comApp = (SldWorks.SldWorks)Microsoft.VisualBasic.Interaction.CreateObject("SldWorks.Application");
 				
 	            if(comApp != null)
 	            {
