@@ -59,6 +59,10 @@ namespace OmniBOM
 			pBOMFrame=pRent;
 			strOBCXFile = strOpenFile;
 
+			// Created first: under Mono the designer's auto-scaling raises SizeChanged, which
+			// resizes this page.
+			this.ucPage1 = new OmniBOM.Compare.Compare_BOMs(this);
+
 			//
 			// Required for Windows Form Designer support
 			//
@@ -66,7 +70,6 @@ namespace OmniBOM
 
 			// Both pages are stacked at the hidden lblPos placeholder, below the toolbar. ShowPage
 			// toggles which one is visible.
-			this.ucPage1 = new OmniBOM.Compare.Compare_BOMs(this);
 			this.ucPage1.Left = this.lblPos.Left; this.ucPage1.Top = this.lblPos.Top;
 			this.Controls.Add(ucPage1);
 			this.ucPage2 = new OmniBOM.Compare.Compare_Options(this);

@@ -57,7 +57,7 @@ namespace OmniBOM.Compare
       // 
       // iListCols
       // 
-      this.iListCols.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("iListCols.ImageStream")));
+      this.iListCols.Images.Add(new System.Drawing.Bitmap(16, 16));
       this.iListCols.TransparentColor = System.Drawing.Color.Transparent;
       this.iListCols.Images.SetKeyName(0, "approve.png");
       // 

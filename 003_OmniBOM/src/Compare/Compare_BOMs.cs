@@ -81,7 +81,7 @@ namespace OmniBOM.Compare
         // the spreadsheet branch. An unlisted extension leaves the table empty.
         string strClass = Path.GetExtension(strFileName).ToLower();
 
-        if(strClass.Contains("obx") || strClass.Contains("ofx"))
+        if(strClass.Contains("obx") || strClass.Contains("oxf"))
         {
           ValbenoXMLFileReader pReader = new ValbenoXMLFileReader(strFileName);
           pReader.GetBOMSheets(ref alSheets);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.Sql;
 using Microsoft.VisualBasic.FileIO;
 using System.Data.OleDb;
