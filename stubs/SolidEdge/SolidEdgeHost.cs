@@ -4,7 +4,7 @@
 // calls. An assembly is an XML file, opened with Documents.Open or named by the
 // environment variable SOLIDEDGE_ASSEMBLY (then it is the active document):
 //   <Assembly ActiveConfiguration="Default">
-//     <Part File="Bolt.par" Hardware="true">
+//     <Part File="Bolt.par" Hardware="true">   (also a sub-assembly's properties)
 //       <Property Set="Custom" Name="PartNo" Value="100-001" />
 //     </Part>
 //     <Configuration Name="Default">
@@ -185,6 +185,11 @@ namespace SolidEdgeAssembly
 			get { return strFullName; }
 		}
 
+		public object Properties
+		{
+			get { return new SolidEdgeFramework.PropertySets(xmlAssembly); }
+		}
+
 		public IEnumerable Configurations
 		{
 			get
@@ -217,18 +222,24 @@ namespace SolidEdgeAssembly
 		}
 
 		/// <summary>
-		/// The part document of a component file, null when the assembly defines no such part.
+		/// The document of a component: a sub-assembly (its properties from the Part entry of its
+		/// file, if any), or a part, null when the assembly defines no such part.
 		/// </summary>
-		public PartDocument GetPartDocument(string strFile)
+		public object GetComponentDocument(XmlElement xmlComp)
 		{
-			foreach (XmlElement xmlPart in xmlAssembly.SelectNodes("Part"))
+			XmlElement xmlPart = null;
+			foreach (XmlElement xmlNode in xmlAssembly.SelectNodes("Part"))
 			{
-				if (xmlPart.GetAttribute("File").ToLower() == strFile.ToLower())
+				if (xmlNode.GetAttribute("File").ToLower() == xmlComp.GetAttribute("File").ToLower())
 				{
-					return new PartDocument(xmlPart);
+					xmlPart = xmlNode;
 				}
 			}
-			return null;
+			if (xmlComp.SelectSingleNode("Component") != null)
+			{
+				return new AssemblyDocument(GetComponentPath(xmlComp.GetAttribute("File")), xmlPart != null ? xmlPart : xmlComp.OwnerDocument.CreateElement("Part"));
+			}
+			return xmlPart != null ? new PartDocument(xmlPart) : null;
 		}
 
 		/// <summary>
@@ -278,7 +289,7 @@ namespace SolidEdgeAssembly
 
 		public object OccurrenceDocument
 		{
-			get { return pAssembly.GetPartDocument(xmlComp.GetAttribute("File")); }
+			get { return pAssembly.GetComponentDocument(xmlComp); }
 		}
 
 		public string Name
@@ -353,7 +364,7 @@ namespace SolidEdgeAssembly
 
 		public object SubOccurrenceDocument
 		{
-			get { return pAssembly.GetPartDocument(xmlComp.GetAttribute("File")); }
+			get { return pAssembly.GetComponentDocument(xmlComp); }
 		}
 
 		public bool Visible

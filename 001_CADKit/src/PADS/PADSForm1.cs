@@ -1528,7 +1528,7 @@ namespace CADKit.PADS
                                         objTop = plDoc.Components;
                                         foreach (PowerLogic.Component comp in objTop)
                                         {
-                                            if (comp.get_PartType(true, true).ToLower() == strPartType.ToLower())
+                                            if (comp.get_PartType(true, true).ToLower() == strPartSymbol.ToLower())
                                             {
                                                 comp.selected = true;
                                                 UpdateLogicComponent(comp, strPartType, strDecal, ref alAttributeNames, ref alAttributeValues, false);

@@ -118,14 +118,17 @@ namespace CADKit.PADS
 
         private void OnUpload_Menu(object sender, EventArgs e)
         {
+            pPADSForm.CreateBOM(2);
         }
 
         private void OnVerify_Menu(object sender, EventArgs e)
         {
+            pPADSForm.CreateBOM(1);
         }
 
         private void OnCreateBOM_Menu(object sender, EventArgs e)
         {
+            pPADSForm.CreateBOM(0);
         }
     }
 }

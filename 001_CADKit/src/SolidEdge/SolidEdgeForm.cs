@@ -22,6 +22,7 @@ namespace CADKit.SolidEdge
 
 		public bool bAppConnected = false;
 		public string strCurrentAssembly = "";
+		private string strSortedColumn = "";
 		public SolidEdgeFramework.Application comApp = null;
 		public AssemblyDocument comAsmDoc = null;
 		public System.Data.DataTable dtCurrentAssembly = new System.Data.DataTable();
@@ -181,6 +182,14 @@ namespace CADKit.SolidEdge
 			dgAssemblyItems.DataSource = dtCurrentAssembly;
 			// Rebinding regenerates the grid columns, which come back with the default sort mode.
 			ResetSorting();
+		}
+
+		// A header click sorts by that column, descending when the same column is clicked again
+		private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			string strColName = "[" + dgAssemblyItems.Columns[e.ColumnIndex].DataPropertyName + "]";
+			SortColumn(strColName, strSortedColumn != strColName);
+			strSortedColumn = (strSortedColumn != strColName) ? strColName : "";
 		}
 
 
@@ -515,8 +524,9 @@ namespace CADKit.SolidEdge
 					if ((int) comOccurs.Type == nOccurrenceTypeSubassembly)
 						{
 						// A subassembly gets no row of its own. Its parts start at level 2, with
-						// its name as Parent.
-						LoadSubAssembly(comOccurs.SubOccurrences, 2, comOccurs.Name, comOccurs.OccurrenceFileName);
+						// its part number as Parent.
+						GetPartDocumentProperties(comOccurs.OccurrenceDocument, ref alPartAttributeNames, ref alPartAttributeValues);
+						LoadSubAssembly(comOccurs.SubOccurrences, 2, GetModelPartNumber(comOccurs.Name.Split(':')[0], ref alPartAttributeNames, ref alPartAttributeValues), comOccurs.OccurrenceFileName);
 						}
 					}
 				ConsolidateItems();
@@ -536,7 +546,8 @@ namespace CADKit.SolidEdge
 					{
 					if (comAsmO.Subassembly == true)
 						{
-						LoadSubAssembly(comAsmO.SubOccurrences, nLevel + 1, comAsmO.Name, comAsmO.SubOccurrenceFileName);
+						GetPartDocumentProperties(comAsmO.SubOccurrenceDocument, ref alPartAttributeNames, ref alPartAttributeValues);
+						LoadSubAssembly(comAsmO.SubOccurrences, nLevel + 1, GetModelPartNumber(comAsmO.Name.Split(':')[0], ref alPartAttributeNames, ref alPartAttributeValues), comAsmO.SubOccurrenceFileName);
 						}
 					else
 						{
@@ -636,7 +647,7 @@ namespace CADKit.SolidEdge
 		}
 
 
-		public void GetPartDocumentProperties(PartDocument prtDoc, ref ArrayList alPropertyNames, ref ArrayList alPropertyValues)
+		public void GetPartDocumentProperties(object prtDoc, ref ArrayList alPropertyNames, ref ArrayList alPropertyValues)
 		{
 			// The values list is reset to one empty string per name, so indices line up and
 			// missing properties read as "".
@@ -645,7 +656,7 @@ namespace CADKit.SolidEdge
 
 			int nFndIdx;
 			string strPropSetName, strPropName;
-			PropertySets comProps = (PropertySets) prtDoc.Properties;
+			PropertySets comProps = (PropertySets) (prtDoc is AssemblyDocument ? ((AssemblyDocument) prtDoc).Properties : ((PartDocument) prtDoc).Properties);
 			foreach (SolidEdgeFramework.Properties comPropSet in comProps)
 				{
 				if (comPropSet != null && comPropSet.Count > 0) 
@@ -1014,6 +1025,7 @@ namespace CADKit.SolidEdge
 			this.dgAssemblyItems.Size = new System.Drawing.Size(659, 383);
 			this.dgAssemblyItems.TabIndex = 3;
 			this.dgAssemblyItems.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUp);
+			this.dgAssemblyItems.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnColumnHeaderClick);
 			// 
 			// toolStrip2
 			// 

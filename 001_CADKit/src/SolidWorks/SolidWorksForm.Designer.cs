@@ -187,6 +187,14 @@ namespace CADKit.SolidWorks
 			// Reset sorting
 			ResetSorting();
 		}
+		
+		// A header click sorts by that column, descending when the same column is clicked again
+		private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			string strColName = "[" + dgAssemblyItems.Columns[e.ColumnIndex].DataPropertyName + "]";
+			SortColumn(strColName, strSortedColumn != strColName);
+			strSortedColumn = (strSortedColumn != strColName) ? strColName : "";
+		}
 		#endregion
 		
 		#region Load Settings
@@ -429,6 +437,7 @@ namespace CADKit.SolidWorks
 	                comApp.Visible = true;
 	                bAppConnected = true;
 	                lblBanner.Text = "SolidWorks Adapter - Connected (Version: " + comApp.RevisionNumber() + ")";
+	                nSWVersion = System.Convert.ToInt32(pKitFrame.StripNonDecimalCharacters(comApp.RevisionNumber()).Split('.')[0]);
 	            }
 				
 				Cursor.Current = Cursors.Default;
@@ -1411,6 +1420,7 @@ namespace CADKit.SolidWorks
 			this.dgAssemblyItems.Size = new System.Drawing.Size(659, 360);
 			this.dgAssemblyItems.TabIndex = 6;
 			this.dgAssemblyItems.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGridMouseUp);
+			this.dgAssemblyItems.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnColumnHeaderClick);
 			// 
 			// dlConfig
 			// 
@@ -1513,6 +1523,7 @@ namespace CADKit.SolidWorks
 		
 		// This string location of current assembly
 		public string strCurrentAssembly = "";
+		private string strSortedColumn = "";
 		
 		// This datatable holds information about the contents of current assembly
 		public System.Data.DataTable dtCurrentAssembly = new System.Data.DataTable();
