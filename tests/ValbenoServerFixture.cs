@@ -25,8 +25,8 @@ namespace Valbeno.Tests
 
 		public ValbenoServerFixture()
 		{
-			// the test assembly lies in tests/bin/<configuration>/net48 below the root
-			string strRoot = Path.GetDirectoryName(typeof(ValbenoServerFixture).Assembly.Location);
+			// the test assembly lies in tests/bin/<configuration>/net48 below the root (CodeBase, as xunit may run a shadow copy)
+			string strRoot = Path.GetDirectoryName(new Uri(typeof(ValbenoServerFixture).Assembly.CodeBase).LocalPath);
 			while (!File.Exists(Path.Combine(strRoot, "Valbeno.slnx")))
 				strRoot = Path.GetDirectoryName(strRoot);
 			string strStub = Path.Combine(strRoot, "stubs", "Valbeno");
