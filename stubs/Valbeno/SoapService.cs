@@ -181,9 +181,6 @@ namespace Valbeno
 				object oChangeID = DBNull.Value;
 				if (strChangeNumber.Length > 0 && (oChangeID = Scalar(pCon, "SELECT ID FROM ChangeEntry WHERE Number=@p0", strChangeNumber)) == null)
 					return "Error: change '" + strChangeNumber + "' was not found.";
-				object oTypeID = Scalar(pCon, "SELECT ID FROM AttachmentType WHERE Type=@p0", strType)
-					?? Scalar(pCon, "INSERT INTO AttachmentType (Type) VALUES (@p0); SELECT last_insert_rowid()", strType);
-
 				string strFileName = FileName(strFileURL);
 				bool bVaulted = strIsVaulted == "1";
 				if (bVaulted)
@@ -198,6 +195,8 @@ namespace Valbeno
 					strFileURL = strTarget;
 				}
 
+				object oTypeID = strType.Length == 0 ? DBNull.Value : Scalar(pCon, "SELECT ID FROM AttachmentType WHERE Type=@p0", strType)
+					?? Scalar(pCon, "INSERT INTO AttachmentType (Type) VALUES (@p0); SELECT last_insert_rowid()", strType);
 				long nVersion;
 				object oID = FindDocument(pCon, strPartNumber, strFileURL, strTitle, strType, strVault, strMatchOn, out nVersion);
 				string strSQL = oID == null
