@@ -118,6 +118,8 @@ namespace OmniBOM.Prefs
 			// Preferences
 			// 
 			this.AcceptButton = this.btnOK;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(380, 330);
 			this.Controls.Add(this.tabPages);
