@@ -51,21 +51,31 @@ namespace Valbeno
 					while (ReadMessage(pStream, out nType, out abData))
 					{
 						TdsWriter w = new TdsWriter();
-						if (nType == 0x12)
-							Prelogin(w);
-						else if (nType == 0x10)
-							Login(w, abData);
-						else if (nType == 0x01)
+						try
 						{
-							int nStart = BitConverter.ToInt32(abData, 0);	// ALL_HEADERS
-							Execute(w, pCon, Encoding.Unicode.GetString(abData, nStart, abData.Length - nStart), new List<SqliteParameter>(), false);
+							if (nType == 0x12)
+								Prelogin(w);
+							else if (nType == 0x10)
+								Login(w, abData);
+							else if (nType == 0x01)
+							{
+								int nStart = BitConverter.ToInt32(abData, 0);	// ALL_HEADERS
+								Execute(w, pCon, Encoding.Unicode.GetString(abData, nStart, abData.Length - nStart), new List<SqliteParameter>(), false);
+							}
+							else if (nType == 0x03)
+								RunRpc(w, pCon, abData);
+							else if (nType == 0x06)
+								w.Done(0xFD, 0x20, 0, 0);	// attention: the request has already been answered
+							else
+								break;
 						}
-						else if (nType == 0x03)
-							RunRpc(w, pCon, abData);
-						else if (nType == 0x06)
-							w.Done(0xFD, 0x20, 0, 0);	// attention: the request has already been answered
-						else
-							break;
+						catch (Exception ex) when (!(ex is IOException))
+						{
+							// a request this stand-in can't read, e.g. an unsupported parameter type
+							w = new TdsWriter();
+							w.Error(ex.Message);
+							w.Done(0xFD, 0x02, 0, 0);
+						}
 						SendMessage(pStream, w.ToArray());
 					}
 				}
@@ -369,7 +379,7 @@ namespace Valbeno
 						}
 					}
 				}
-				catch (Exception ex) when (ex is SqliteException || ex is InvalidOperationException)
+				catch (Exception ex)
 				{
 					w.Error(ex.Message);
 					w.Done(bRpc ? (byte)0xFE : (byte)0xFD, 0x02, 0, 0);
