@@ -6,12 +6,15 @@ using System.Windows.Forms;
 using OmniBOM;
 using Xunit;
 
+// The programs' settings and Mono's Windows Forms are shared by the whole test process, so test
+// classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Valbeno.Tests
 {
 	/// <summary>
 	/// OmniBOM's start-up jobs: new BOM, save and reopen, command-line files, options.
 	/// </summary>
-	[Collection("OmniBOM settings")]
 	public class OmniBOMTests : IDisposable
 	{
 		private readonly OmniBOMFrame pFrame = new OmniBOMFrame();
