@@ -31,6 +31,7 @@ namespace OmniBOM
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.openValbenoBOMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fileSeparator1 = new System.Windows.Forms.ToolStripSeparator();
@@ -58,6 +59,7 @@ namespace OmniBOM
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.newToolStripMenuItem,
 			this.openToolStripMenuItem,
+			this.openValbenoBOMToolStripMenuItem,
 			this.saveToolStripMenuItem,
 			this.saveAsToolStripMenuItem,
 			this.fileSeparator1,
@@ -79,6 +81,13 @@ namespace OmniBOM
 			this.openToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
 			this.openToolStripMenuItem.Text = "&Open...";
 			this.openToolStripMenuItem.Click += new System.EventHandler(this.OnOpenFile_Menu);
+			// 
+			// openValbenoBOMToolStripMenuItem
+			// 
+			this.openValbenoBOMToolStripMenuItem.Image = global::OmniBOM.Properties.Resources.valbeno;
+			this.openValbenoBOMToolStripMenuItem.Name = "openValbenoBOMToolStripMenuItem";
+			this.openValbenoBOMToolStripMenuItem.Text = "Open &Valbeno BOM...";
+			this.openValbenoBOMToolStripMenuItem.Click += new System.EventHandler(this.OnOpenValbenoBOM_Menu);
 			// 
 			// saveToolStripMenuItem
 			// 
@@ -147,6 +156,7 @@ namespace OmniBOM
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem newToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem openValbenoBOMToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem saveAsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator fileSeparator1;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace OmniBOM
@@ -36,6 +37,7 @@ namespace OmniBOM
 
 		private void OmniBOMFrame_Load(object sender, EventArgs e)
 		{
+			Login();
 			foreach (string strFile in alCmdLineArgs)
 				OpenFile(strFile);
 		}
@@ -49,6 +51,70 @@ namespace OmniBOM
 				";Initial Catalog=" + (string)Properties.Settings.Default["ValbenoDatabase"] +
 				";User ID=" + (string)Properties.Settings.Default["LoginUser"] +
 				";Password=" + (string)Properties.Settings.Default["LoginPwd"];
+		}
+
+		//*****************************************************************
+		// Valbeno login
+		//*****************************************************************
+
+		/// <summary>
+		/// Valbeno ID of the logged-in user (UserProfile.ID); "" until a login succeeds.
+		/// </summary>
+		public string strUserID = "";
+
+		/// <summary>
+		/// Logs in to Valbeno as LoginUser with LoginPwd. With AutoLogin off, the login name and
+		/// password are asked for first. An unknown login name is reported and leaves strUserID empty.
+		/// </summary>
+		public void Login()
+		{
+			strUserID = "";
+			string strLogin = (string)Properties.Settings.Default["LoginUser"];
+			string strAutoLogin = ((string)Properties.Settings.Default["AutoLogin"]).ToLower();
+			if (strAutoLogin != "1" && strAutoLogin != "true")
+			{
+				InputFormText dlgLogin = new InputFormText("Valbeno Login", "Login name:", strLogin, false, true);
+				if (dlgLogin.ShowDialog(this) != DialogResult.OK)
+					return;
+				strLogin = dlgLogin.strNewValue;
+				InputFormText dlgPassword = new InputFormText("Valbeno Login", "Password for " + strLogin + ":", "", true, false);
+				if (dlgPassword.ShowDialog(this) != DialogResult.OK)
+					return;
+				SqlConnectionStringBuilder pBuilder = new SqlConnectionStringBuilder(strDBConnectString);
+				pBuilder.UserID = strLogin;
+				pBuilder.Password = dlgPassword.strNewValue;
+				strDBConnectString = pBuilder.ConnectionString;
+			}
+
+			try
+			{
+				strUserID = GetUserID(strLogin);
+				if (strUserID.Length < 1)
+					MessageBox.Show("User " + strLogin + " is not known to Valbeno.", "OmniBOM");
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "OmniBOM");
+			}
+		}
+
+		/// <summary>
+		/// The UserProfile ID of the login name, or "" when there is no such user.
+		/// </summary>
+		public string GetUserID(string strLoginName)
+		{
+			string strID = "";
+			using (SqlConnection pCon = new SqlConnection(strDBConnectString))
+			{
+				pCon.Open();
+				SqlCommand pCmd = new SqlCommand("SELECT ID FROM UserProfile WHERE LoginName=@Login", pCon);
+				pCmd.Parameters.AddWithValue("@Login", strLoginName);
+				object oID = pCmd.ExecuteScalar();
+				if (oID != null && oID != DBNull.Value)
+					strID = oID.ToString();
+				pCon.Close();
+			}
+			return strID;
 		}
 
 		//*****************************************************************
@@ -139,6 +205,18 @@ namespace OmniBOM
 		/// </summary>
 		public void OnOpenValbenoBOM_Menu(object sender, EventArgs e)
 		{
+			OmniBOMView pView = NewHiddenBOM();
+			OpenValbenoBOM dlgOpen = new OpenValbenoBOM(pView, 0);
+			if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+			{
+				pView.GetValbenoItemBOM(dlgOpen.strPartNumber, dlgOpen.strRev, false);
+				pView.Show();
+			}
+			else
+			{
+				pView.bEdited = false;
+				pView.Close();
+			}
 		}
 
 		public void ExitToolsStripMenuItem_Click(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 
 namespace OmniBOM
@@ -398,6 +399,246 @@ namespace OmniBOM
 		public void LaunchFile(string strFileName)
 		{
 			pBOMFrame.LaunchFile(strFileName);
+		}
+
+		//*****************************************************************************
+		// Valbeno database: item lookups, Valbeno BOM, BOM import data set, wizards
+		//*****************************************************************************
+
+		/// <summary>
+		/// Runs one query on the Valbeno database; the values go in as @p0, @p1 and so on.
+		/// </summary>
+		private DataTable GetValbenoData(string strSQL, params string[] astrValues)
+		{
+			DataTable dtData = new DataTable();
+			try
+			{
+				using (SqlConnection pCon = new SqlConnection(pBOMFrame.strDBConnectString))
+				{
+					pCon.Open();
+					SqlCommand pCmd = new SqlCommand(strSQL, pCon);
+					for (int i = 0; i < astrValues.Length; i++)
+						pCmd.Parameters.AddWithValue("@p" + i.ToString(), astrValues[i]);
+					new SqlDataAdapter(pCmd).Fill(dtData);
+					pCon.Close();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "OmniBOM");
+			}
+			return dtData;
+		}
+
+		/// <summary>
+		/// The EntryInfo ID of the part number, or "" when it is not in Valbeno.
+		/// </summary>
+		public string GetItemID(string strPartNumber)
+		{
+			DataTable dtItem = GetValbenoData("SELECT ID FROM EntryInfo WHERE PartNumber=@p0 AND Expired=0", strPartNumber);
+			if (dtItem.Rows.Count < 1) return "";
+			return dtItem.Rows[0][0].ToString();
+		}
+
+		/// <summary>
+		/// Every revision of the part number, oldest first.
+		/// </summary>
+		public ArrayList GetItemRevisions(string strPartNumber)
+		{
+			ArrayList alRevs = new ArrayList();
+			DataTable dtRevs = GetValbenoData("SELECT Rev.Rev FROM Rev INNER JOIN EntryInfo ON Rev.EntryID = EntryInfo.ID WHERE EntryInfo.PartNumber=@p0 ORDER BY Rev.ID", strPartNumber);
+			foreach (DataRow dr in dtRevs.Rows)
+				alRevs.Add(dr[0].ToString());
+			return alRevs;
+		}
+
+		/// <summary>
+		/// The Rev ID of the item's revision strRev, or "" when there is none. With bCurrentIfBlank a
+		/// blank strRev means the item's current revision, whose name is written back to strRev.
+		/// </summary>
+		public string GetRevisionID(string strItemID, ref string strRev, bool bCurrentIfBlank)
+		{
+			DataTable dtRev;
+			if (strRev.Length < 1 && bCurrentIfBlank)
+				dtRev = GetValbenoData("SELECT Rev.ID, Rev.Rev FROM EntryInfo INNER JOIN Rev ON EntryInfo.Rev = Rev.ID WHERE EntryInfo.ID=@p0", strItemID);
+			else
+				dtRev = GetValbenoData("SELECT ID, Rev FROM Rev WHERE EntryID=@p0 AND Rev=@p1", strItemID, strRev);
+			if (dtRev.Rows.Count < 1) return "";
+			strRev = dtRev.Rows[0][1].ToString();
+			return dtRev.Rows[0][0].ToString();
+		}
+
+		/// <summary>
+		/// The ID and status of the change entry with that number; the ID stays "" when there is none.
+		/// </summary>
+		public void GetChangeItemIDStatus(string strECONumber, ref string strChangeID, ref string strStatus)
+		{
+			strChangeID = "";
+			strStatus = "";
+			DataTable dtChange = GetValbenoData("SELECT ID, Status FROM ChangeEntry WHERE Number=@p0", strECONumber);
+			if (dtChange.Rows.Count > 0)
+			{
+				strChangeID = dtChange.Rows[0][0].ToString();
+				strStatus = dtChange.Rows[0][1].ToString();
+			}
+		}
+
+		/// <summary>
+		/// The non-expired parts list of the item revision (the current one when strRev is blank) as
+		/// a new table. Unless bReturnOnly, the table also becomes this view's sheet.
+		/// </summary>
+		public DataTable GetValbenoItemBOM(string strPartNumber, string strRev, bool bReturnOnly)
+		{
+			DataTable dtBOM = new DataTable();
+			string strItemID = GetItemID(strPartNumber);
+			string strRevID = "";
+			if (strItemID.Length > 0)
+				strRevID = GetRevisionID(strItemID, ref strRev, true);
+			if (strRevID.Length > 0)
+			{
+				dtBOM = GetValbenoData("SELECT PartsList.ItemNo AS [Item], EntryInfo.PartNumber AS [Part Number], EntryInfo.Description AS [Description], " +
+					"Rev.Rev AS [Rev], PartsList.Qty AS [Qty], PartsList.Refdes AS [Refdes], PartsList.UOM AS [UOM], PartsList.Notes AS [Notes] " +
+					"FROM PartsList INNER JOIN EntryInfo ON PartsList.ChildID = EntryInfo.ID INNER JOIN Rev ON EntryInfo.Rev = Rev.ID " +
+					"WHERE PartsList.ParentRevID=@p0 AND PartsList.Expired=0 ORDER BY PartsList.ItemNo", strRevID);
+			}
+			dtBOM.TableName = strPartNumber + " Rev " + strRev;
+			if (!bReturnOnly)
+				LoadSheet(dtBOM, "");
+			return dtBOM;
+		}
+
+
+		/// <summary>
+		/// This method creates a BOMManagerImport data set in SQL from the current BOM data using the Field Mapping
+		/// strField... variables to match BOM fields to Valbeno fields.
+		/// </summary>
+		public string CreateBOMImportDataSet(string strNewSetName, string strFieldPartNumber, string strFieldQty, string strFieldRefdes, string strFieldFind, string strFieldItem,
+			string strFieldUOM, string strFieldRev, string strFieldNotes, string strFieldAlternate, string strFieldSpecial, string strFieldBOMAtt0, string strFieldBOMAtt1, string strFieldBOMAtt2,
+			string strFieldBOMAtt3, string strFieldParentPartNumber)
+		{
+			string strRetValue = "";
+			try
+			{
+				using (SqlConnection pCon = new SqlConnection(pBOMFrame.strDBConnectString))
+				{
+					pCon.Open();
+
+					// The truncated name is used for the lookup, the deletes and the inserts, so
+					// all of them refer to the same session.
+					string strSessionName = LimitLength(strNewSetName, 50);
+					string strSessionID = GetImportSessionID(pCon, strSessionName);
+					// The child tables are deleted before the session row. The SessionID columns
+					// hold the session name, not the numeric ID.
+					if (strSessionID.Length > 0)   // delete all data associated with the session name (cascading should handle most of it, do this to be safe)
+					{
+						RunSessionQuery(pCon, "DELETE FROM BOMManagerImportPartsList WHERE SessionID=@SessionName", strSessionName);
+						RunSessionQuery(pCon, "DELETE FROM BOMManagerImportParents WHERE SessionID=@SessionName", strSessionName);
+						RunSessionQuery(pCon, "DELETE FROM BOMManagerImport WHERE SessionID=@SessionName", strSessionName);
+						RunSessionQuery(pCon, "DELETE FROM BOMManagerImportSession WHERE SessionID=@SessionName", strSessionName);
+
+					}	// if we need to delete old rows
+
+					// insert new SessionID
+					strSessionID = "INSERT INTO BOMManagerImportSession (SessionID,SessionName,UserID,SessionType,NewAtt0,NewAtt1,NewAtt2,NewAtt3,NewAtt4,NewAtt5,NewAtt6,NewAtt7,HasRev) VALUES (";
+					// The session name is written to both SessionID and SessionName, with type 1,
+					// eight empty attributes and HasRev 0.
+					strSessionID = strSessionID + "@SessionName,@SessionName," + pBOMFrame.strUserID + ",1,'','','','','','','','',0)";
+					RunSessionQuery(pCon, strSessionID, strSessionName);
+
+					// insert new rows
+					string strInsertSQL;
+					string strItem;
+					int nItem = 1;
+					foreach (DataRow pRow in dtCurrentSheet.Rows)
+					{
+						strItem = "";
+						if (strFieldItem.Length > 0)
+							strItem = this.StripNonNumericCharacters(pRow[strFieldItem].ToString());
+						// The item text goes into the VALUES list as a literal, so only digits are
+						// kept. If nothing is left, the running row counter is used instead. The
+						// counter advances on every row, so an empty item on the third row becomes
+						// 3.
+						if (strItem.Length < 1)	// if we didn't get an item number for this row, we use the counter
+							strItem = nItem.ToString();
+
+						strInsertSQL = "INSERT INTO BOMManagerImport (SessionID,ParentPN,newPN,newRev,newItem,newQty,newUOM,newRef,newBalloon,newAltPN,newUserField0,newUserField1,newUserField2,newUserField3,newSpec,newNotes) VALUES (";
+						strInsertSQL = strInsertSQL + "@SessionID,@ParentPN,@newPN,@newRev," + strItem + ",@newQty,@newUOM,@newRef,@newBalloon,@newAltPN,@newUserField0,@newUserField1,@newUserField2,@newUserField3,@newSpec,@newNotes)";
+
+						using (SqlCommand pCmd = new SqlCommand(strInsertSQL, pCon))
+						{
+							pCmd.Parameters.AddWithValue("@SessionID", strSessionName);
+							pCmd.Parameters.AddWithValue("@ParentPN", GetMappedValue(pRow, strFieldParentPartNumber, 50));
+							pCmd.Parameters.AddWithValue("@newPN", GetMappedValue(pRow, strFieldPartNumber, 50));
+							pCmd.Parameters.AddWithValue("@newRev", GetMappedValue(pRow, strFieldRev, 50));
+							pCmd.Parameters.AddWithValue("@newQty", GetMappedValue(pRow, strFieldQty, 50));
+							pCmd.Parameters.AddWithValue("@newUOM", GetMappedValue(pRow, strFieldUOM, 50));
+							pCmd.Parameters.AddWithValue("@newRef", GetMappedValue(pRow, strFieldRefdes, -1));
+							pCmd.Parameters.AddWithValue("@newBalloon", GetMappedValue(pRow, strFieldFind, 2048));
+							pCmd.Parameters.AddWithValue("@newAltPN", GetMappedValue(pRow, strFieldAlternate, 256));
+							pCmd.Parameters.AddWithValue("@newUserField0", GetMappedValue(pRow, strFieldBOMAtt0, 1024));
+							pCmd.Parameters.AddWithValue("@newUserField1", GetMappedValue(pRow, strFieldBOMAtt1, 1024));
+							pCmd.Parameters.AddWithValue("@newUserField2", GetMappedValue(pRow, strFieldBOMAtt2, 1024));
+							pCmd.Parameters.AddWithValue("@newUserField3", GetMappedValue(pRow, strFieldBOMAtt3, 1024));
+							pCmd.Parameters.AddWithValue("@newSpec", GetMappedValue(pRow, strFieldSpecial, 50));
+							pCmd.Parameters.AddWithValue("@newNotes", GetMappedValue(pRow, strFieldNotes, 256));
+							pCmd.ExecuteNonQuery();
+						}
+						nItem++;
+					}	// foreach
+
+					// get the return value
+					strRetValue = GetImportSessionID(pCon, strSessionName);
+
+					pCon.Close();
+				}	// using sqlconnection
+
+			}
+			catch
+			{
+			}
+
+			return strRetValue;
+		}	//CreateBOMImportDataSet
+
+
+		private static string LimitLength(string strValue, int nMaxLength)
+		{
+			// A negative limit means no limit; Refdes passes -1.
+			if (nMaxLength >= 0 && strValue.Length > nMaxLength)
+				return strValue.Substring(0, nMaxLength);
+			return strValue;
+		}
+
+
+		private static string GetMappedValue(DataRow pRow, string strField, int nMaxLength)
+		{
+			// An unmapped field (empty name) becomes an empty string rather than a lookup.
+			if (strField.Length > 0)
+				return LimitLength(pRow[strField].ToString(), nMaxLength);
+			return "";
+		}
+
+
+		private static string GetImportSessionID(SqlConnection pCon, string strSessionName)
+		{
+			using (SqlCommand pCmd = new SqlCommand("SELECT ID FROM BOMManagerImportSession WHERE SessionName=@SessionName", pCon))
+			{
+				pCmd.Parameters.AddWithValue("@SessionName", strSessionName);
+				object oID = pCmd.ExecuteScalar();
+				if (oID == null || oID == DBNull.Value)
+					return "";
+				return oID.ToString();
+			}
+		}
+
+
+		private static void RunSessionQuery(SqlConnection pCon, string strSQL, string strSessionName)
+		{
+			using (SqlCommand pCmd = new SqlCommand(strSQL, pCon))
+			{
+				pCmd.Parameters.AddWithValue("@SessionName", strSessionName);
+				pCmd.ExecuteNonQuery();
+			}
 		}
 	}
 }

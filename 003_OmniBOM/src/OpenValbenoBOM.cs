@@ -540,6 +540,12 @@ namespace OmniBOM
                 MessageBox.Show(ex.Message, "OmniBOM");
             }
 
+            // Mono's grid does not take up the columns of a table that had none when it was bound.
+            if (this.dgBOMItems.Columns.Count < this.dtResults.Columns.Count)
+            {
+                this.dgBOMItems.DataSource = null;
+                this.dgBOMItems.DataSource = this.dtResults;
+            }
             this.dgBOMItems.AutoResizeColumns();
             Cursor.Current = Cursors.Default;
 

@@ -657,6 +657,12 @@ namespace OmniBOM.UpdateWizard
 			{
 			}
 			
+			// Mono's grid does not take up the columns of a table that had none when it was bound.
+			if(dgResults.Columns.Count < dtResults.Columns.Count)
+			{
+				dgResults.DataSource = null;
+				dgResults.DataSource = dtResults;
+			}
 			// Runs whether or not the search succeeded. The table was emptied at the start, so a
 			// search that fails before filling shows 0.
 			lblStat4.Text = "Results (double click row to add/update): " + dtResults.Rows.Count.ToString();
