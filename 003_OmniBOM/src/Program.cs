@@ -16,6 +16,9 @@ namespace OmniBOM
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Under Mono, SOAP calls made on the UI thread hang once its synchronization context
+            // is installed; nothing here posts to that context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
 
             // Each command-line argument is queued on the main window before Application.Run
             // starts its message loop, so the list is filled before the window loads.
