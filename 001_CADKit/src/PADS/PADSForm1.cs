@@ -2014,8 +2014,9 @@ namespace CADKit.PADS
                     ArrayList alFilterValues = new ArrayList();
 
                     pKitFrame.SetPADSLogicToolkitFilter(strFilterName, ref alFieldNames, ref alFilterValues, pKitFrame.strUserID);
+                    pKitFrame.SetPADSLogicToolkitFilter(strFilterName, ref alFieldNames, ref alFilterValues, "-3");
                     paneSearchParams.LoadFilters("[No Filter]") ;
-                    paneSearchParams.LoadFilter("[No Filter]");
+                    paneSearchParams.LoadFilter("");
                 }
             }
         }

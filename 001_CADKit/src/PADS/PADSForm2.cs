@@ -347,7 +347,7 @@ namespace CADKit.PADS
             // 
             // imgListVerify
             // 
-            this.imgListVerify.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgListVerify.ImageStream")));
+            this.imgListVerify.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
             this.imgListVerify.TransparentColor = System.Drawing.Color.Transparent;
             this.imgListVerify.Images.SetKeyName(0, "runerr.gif");
             this.imgListVerify.Images.SetKeyName(1, "runinf.gif");

@@ -142,6 +142,9 @@ namespace CADKit.SolidEdge
 			dtCurrentAssembly.Columns.Add("Custom19");
 			dtCurrentAssembly.Columns.Add("Results");
 			dtCurrentAssembly.Columns.Add("Internal");
+			// Bound again: Mono's grid makes no columns for table columns added after binding
+			dgAssemblyItems.DataSource = null;
+			dgAssemblyItems.DataSource = dtCurrentAssembly;
 			
 			dgAssemblyItems.Columns[0].Visible = false;
 			dgAssemblyItems.Columns[3].Visible = false;
