@@ -179,23 +179,28 @@ namespace OmniBOM
 		}
 
 		/// <summary>
-		/// Opens one file in a new BOM window: the first sheet of an OBX/OXF/XML BOM file.
+		/// Opens one file in a new BOM window through the import wizard. Back on the wizard's
+		/// first page returns to the file selection.
 		/// </summary>
 		public OmniBOMView OpenFile(string strFileName)
 		{
-			ValbenoXMLFileReader pReader = new ValbenoXMLFileReader(strFileName);
-			ArrayList alSheets = new ArrayList();
-			pReader.GetBOMSheets(ref alSheets);
-			if (alSheets.Count < 1)
+			OmniBOMView pView = NewHiddenBOM();
+			pView.LoadSheet(new DataTable(System.IO.Path.GetFileNameWithoutExtension(strFileName)), "");
+			ImporterForm pImporter = new ImporterForm(pView, strFileName);
+			if (pImporter.ShowDialog(this) != DialogResult.OK)
 			{
-				MessageBox.Show("No BOM sheet was found in " + strFileName, "OmniBOM");
+				pView.Close();
+				if (pImporter.bWasBackedCancel)
+					ShowFileOpen(false);
 				return null;
 			}
-
-			OmniBOMView pView = NewHiddenBOM();
-			DataTable dtSheet = pReader.GetBOMSheetData(0);
-			dtSheet.TableName = (string)alSheets[0];
-			pView.LoadSheet(dtSheet, strFileName);
+			// A BOM file stays the view's file; a sheet imported from any other format is saved
+			// under a name of its own.
+			if (pImporter.nFormat == 0)
+			{
+				pView.strFileName = strFileName;
+				pView.bEdited = false;
+			}
 			pView.Show();
 			return pView;
 		}

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.Sql;
 using System.Data.OleDb;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace OmniBOM.Importer
 {

@@ -392,13 +392,13 @@ namespace OmniBOM.Importer
 				dlHierCol.Items.Add(strColumn);
 			}
 
-			int	nColumns	= dtTable.Columns.Count;
+			int	nTableColumns	= dtTable.Columns.Count;
 
 			foreach (DataRow oRow in dtTable.Rows)
 			{
-				string[]			strItemData	= new String[nColumns];
+				string[]			strItemData	= new String[nTableColumns];
 
-				for (int i=0; i<nColumns; i++)
+				for (int i=0; i<nTableColumns; i++)
 				{
 					strItemData[i]	= 
 						pImporter.pBOMParent.GetDataRowData(oRow, i, "");

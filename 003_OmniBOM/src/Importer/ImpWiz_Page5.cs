@@ -112,6 +112,13 @@ namespace OmniBOM.Importer
         //--------------------------
         private void ResetSortMode()
         {
+            // Mono's grid does not follow columns added to or removed from its bound table, so it
+            // is bound again when the two differ.
+            if (dgImportSource.Columns.Count != dtImportSource.Columns.Count)
+            {
+                dgImportSource.DataSource = null;
+                dgImportSource.DataSource = dtImportSource;
+            }
             // Keeps the grid order the same as dtImportSource.Rows, which OnDeleteRows relies on
             // when it maps grid rows to table rows.
             foreach (DataGridViewColumn oCol in dgImportSource.Columns)
