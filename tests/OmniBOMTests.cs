@@ -87,8 +87,7 @@ namespace Valbeno.Tests
 			File.WriteAllText(strFile, "<ValbenoData><BOMData><Sheet name=\"BOM\"><Column>Part Number</Column><Column>Qty</Column>" +
 				"<Row><Cell>C1-10</Cell><Cell>2</Cell></Row><Row><Cell>R1-100</Cell><Cell>4</Cell></Row></Sheet></BOMData></ValbenoData>");
 			pFrame.alCmdLineArgs.Add(strFile);
-			pFrame.Show();
-			Application.DoEvents();
+			ImportTests.RunWizard(() => { pFrame.Show(); Application.DoEvents(); }, null);
 
 			OmniBOMView pView = (OmniBOMView)Assert.Single(pFrame.MdiChildren);
 			Assert.Equal(strFile, pView.strFileName);
