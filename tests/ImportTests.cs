@@ -146,6 +146,17 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void AccessTableOpensThroughODBC()
+		{
+			OmniBOMView pView = Open("bom.mdb", null);
+
+			Assert.Equal(new ArrayList { "Part Number", "Qty", "Refdes" }, pView.GetColumnNames());
+			Assert.Equal(2, pView.dtCurrentSheet.Rows.Count);
+			Assert.Equal("R1,R2", Cell(pView, 0, "Refdes"));
+			Assert.Equal("1", Cell(pView, 1, "Qty"));
+		}
+
+		[Fact]
 		public void FileWithNoDataRowsOpensAsAnEmptySheetWithItsColumns()
 		{
 			OmniBOMView pView = Open("empty.csv", null);
