@@ -15,13 +15,16 @@ namespace Valbeno.Tests
 	/// <summary>
 	/// OmniBOM's start-up jobs: new BOM, save and reopen, command-line files, options.
 	/// </summary>
+	[Collection("Valbeno server")]
 	public class OmniBOMTests : IDisposable
 	{
 		private readonly OmniBOMFrame pFrame = new OmniBOMFrame();
 		private readonly string strTempDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
-		public OmniBOMTests()
+		public OmniBOMTests(ValbenoServerFixture pServer)
 		{
+			// The frame logs in to Valbeno when it loads.
+			pFrame.strDBConnectString = pServer.ConnectionString;
 			Directory.CreateDirectory(strTempDir);
 			OmniBOM.Properties.Settings.Default.Reset();
 		}
