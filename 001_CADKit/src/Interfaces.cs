@@ -1,0 +1,4 @@
+// Namespace named by Prefs/Prefs_SEFields.cs; no type from it is used.
+namespace CADKit.Interfaces
+{
+}
