@@ -71,28 +71,24 @@ namespace CADKit {
             // 
             // mnuPADS
             // 
-            this.mnuPADS.Image = global::CADKit.Properties.Resources.logic32;
             this.mnuPADS.Name = "mnuPADS";
             this.mnuPADS.Text = "&PADS Logic Adapter";
             this.mnuPADS.Click += new System.EventHandler(this.OnPADS_Menu);
             // 
             // mnuSolidWorks
             // 
-            this.mnuSolidWorks.Image = global::CADKit.Properties.Resources.works32;
             this.mnuSolidWorks.Name = "mnuSolidWorks";
             this.mnuSolidWorks.Text = "&SolidWorks Adapter";
             this.mnuSolidWorks.Click += new System.EventHandler(this.OnSolidWorks_Menu);
             // 
             // mnuSolidEdge
             // 
-            this.mnuSolidEdge.Image = global::CADKit.Properties.Resources.edge32;
             this.mnuSolidEdge.Name = "mnuSolidEdge";
             this.mnuSolidEdge.Text = "Solid &Edge Adapter";
             this.mnuSolidEdge.Click += new System.EventHandler(this.OnSolidEdge_Menu);
             // 
             // mnuOptions
             // 
-            this.mnuOptions.Image = global::CADKit.Properties.Resources.options;
             this.mnuOptions.Name = "mnuOptions";
             this.mnuOptions.Text = "&Options...";
             this.mnuOptions.Click += new System.EventHandler(this.OnOptions_Menu);

@@ -220,12 +220,13 @@ namespace CADKit {
         }
 
         /// <summary>
-        /// Item attribute names: the columns of ParamValue other than ID and RevID.
+        /// Item attribute names: the columns of ParamValue other than ID, RevID and Expired.
         /// </summary>
         public ArrayList GetAvailableAttributes() {
             ArrayList alAttributes = new ArrayList();
             foreach (DataColumn dc in GetDataTable("SELECT * FROM ParamValue WHERE 1=0").Columns) {
-                if (dc.ColumnName.ToLower() != "id" && dc.ColumnName.ToLower() != "revid") {
+                string strColumn = dc.ColumnName.ToLower();
+                if (strColumn != "id" && strColumn != "revid" && strColumn != "expired") {
                     alAttributes.Add(dc.ColumnName);
                 }
             }
