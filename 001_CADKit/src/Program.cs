@@ -10,6 +10,9 @@ namespace CADKit
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Under Mono, SOAP calls made on the UI thread hang once its synchronization context
+            // is installed; nothing here posts to that context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
 
             // The user logs in before the frame opens; a cancelled login ends the program.
             CADKitFrame kitgui = new CADKitFrame();
