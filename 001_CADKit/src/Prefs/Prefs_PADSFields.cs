@@ -141,6 +141,9 @@ namespace CADKit.Prefs
         public void LoadSettings()
         {
             this.bIsLoading = true;
+            // No row stays selected, so the next selection does not write the mapping shown before
+            // this load into a row of the newly loaded filter.
+            this.nSelectedRow = -1;
             // Only the check state is reset. Text from an earlier filter stays on rows missing
             // from this table, and those rows show unchecked.
             foreach (ListViewItem item in lvFields.Items)
@@ -312,6 +315,8 @@ namespace CADKit.Prefs
                     this.opField.Apply = true;
                 }
                 this.pgFields.SelectedObject = this.opField;
+                // The same object is set again, and Mono's grid redraws its values only on Refresh.
+                this.pgFields.Refresh();
                 this.bIsLoading = false;
             }
             return;
