@@ -38,6 +38,7 @@ namespace OmniBOM
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.scriptingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuStripFrame.SuspendLayout();
 			this.SuspendLayout();
@@ -116,7 +117,8 @@ namespace OmniBOM
 			// toolsToolStripMenuItem
 			// 
 			this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.optionsToolStripMenuItem});
+			this.optionsToolStripMenuItem,
+			this.scriptingToolStripMenuItem});
 			this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
 			this.toolsToolStripMenuItem.Text = "&Tools";
 			// 
@@ -126,6 +128,12 @@ namespace OmniBOM
 			this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
 			this.optionsToolStripMenuItem.Text = "&Options...";
 			this.optionsToolStripMenuItem.Click += new System.EventHandler(this.OnOptions_Menu);
+			// 
+			// scriptingToolStripMenuItem
+			// 
+			this.scriptingToolStripMenuItem.Name = "scriptingToolStripMenuItem";
+			this.scriptingToolStripMenuItem.Text = "&Scripting...";
+			this.scriptingToolStripMenuItem.Click += new System.EventHandler(this.OnScripting_Menu);
 			// 
 			// windowToolStripMenuItem
 			// 
@@ -163,6 +171,7 @@ namespace OmniBOM
 		private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem scriptingToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem windowToolStripMenuItem;
 	}
 }

@@ -264,6 +264,12 @@ namespace OmniBOM
 				BuildDBConnectString();
 		}
 
+		private void OnScripting_Menu(object sender, EventArgs e)
+		{
+			Scripting.ScriptingDlg pDlg = new Scripting.ScriptingDlg(this);
+			pDlg.ShowDialog(this);
+		}
+
 		//*****************************************************************
 		// Helpers
 		//*****************************************************************

@@ -28,8 +28,66 @@ namespace OmniBOM
 		private void InitializeComponent()
 		{
 			this.dgSheet = new System.Windows.Forms.DataGridView();
+			this.menuStripView = new System.Windows.Forms.MenuStrip();
+			this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolsSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.expandRefdesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.refdesCheckToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.expandItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.createParentColumnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.dgSheet)).BeginInit();
+			this.menuStripView.SuspendLayout();
 			this.SuspendLayout();
+			// 
+			// menuStripView
+			// 
+			this.menuStripView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolsToolStripMenuItem});
+			this.menuStripView.Location = new System.Drawing.Point(0, 0);
+			this.menuStripView.Name = "menuStripView";
+			this.menuStripView.Size = new System.Drawing.Size(640, 24);
+			this.menuStripView.TabIndex = 1;
+			this.menuStripView.Visible = false;
+			// 
+			// toolsToolStripMenuItem
+			// 
+			this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.toolsSeparator1,
+			this.expandRefdesToolStripMenuItem,
+			this.refdesCheckToolStripMenuItem,
+			this.expandItemsToolStripMenuItem,
+			this.createParentColumnToolStripMenuItem});
+			this.toolsToolStripMenuItem.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
+			this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
+			this.toolsToolStripMenuItem.Text = "&Tools";
+			// 
+			// toolsSeparator1
+			// 
+			this.toolsSeparator1.Name = "toolsSeparator1";
+			// 
+			// expandRefdesToolStripMenuItem
+			// 
+			this.expandRefdesToolStripMenuItem.Name = "expandRefdesToolStripMenuItem";
+			this.expandRefdesToolStripMenuItem.Text = "&Expand/Condense Refdes...";
+			this.expandRefdesToolStripMenuItem.Click += new System.EventHandler(this.OnExpandRefdes_Menu);
+			// 
+			// refdesCheckToolStripMenuItem
+			// 
+			this.refdesCheckToolStripMenuItem.Name = "refdesCheckToolStripMenuItem";
+			this.refdesCheckToolStripMenuItem.Text = "&Refdes Check...";
+			this.refdesCheckToolStripMenuItem.Click += new System.EventHandler(this.OnRefdesCheck_Menu);
+			// 
+			// expandItemsToolStripMenuItem
+			// 
+			this.expandItemsToolStripMenuItem.Name = "expandItemsToolStripMenuItem";
+			this.expandItemsToolStripMenuItem.Text = "Expand &Items...";
+			this.expandItemsToolStripMenuItem.Click += new System.EventHandler(this.OnExpandItems_Menu);
+			// 
+			// createParentColumnToolStripMenuItem
+			// 
+			this.createParentColumnToolStripMenuItem.Name = "createParentColumnToolStripMenuItem";
+			this.createParentColumnToolStripMenuItem.Text = "Create &Parent Column...";
+			this.createParentColumnToolStripMenuItem.Click += new System.EventHandler(this.OnCreateParentColumn_Menu);
 			// 
 			// dgSheet
 			// 
@@ -46,16 +104,28 @@ namespace OmniBOM
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(640, 400);
 			this.Controls.Add(this.dgSheet);
+			this.Controls.Add(this.menuStripView);
+			this.MainMenuStrip = this.menuStripView;
 			this.Name = "OmniBOMView";
 			this.Text = "BOM";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OmniBOMView_FormClosing);
 			((System.ComponentModel.ISupportInitialize)(this.dgSheet)).EndInit();
+			this.menuStripView.ResumeLayout(false);
+			this.menuStripView.PerformLayout();
 			this.ResumeLayout(false);
+			this.PerformLayout();
 
 		}
 
 		#endregion
 
 		private System.Windows.Forms.DataGridView dgSheet;
+		private System.Windows.Forms.MenuStrip menuStripView;
+		private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+		private System.Windows.Forms.ToolStripSeparator toolsSeparator1;
+		private System.Windows.Forms.ToolStripMenuItem expandRefdesToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem refdesCheckToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem expandItemsToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem createParentColumnToolStripMenuItem;
 	}
 }

@@ -300,6 +300,237 @@ namespace OmniBOM
 		}
 
 		//*****************************************************************
+		// Refdes tools: expand/condense, refdes check, expand items, parent column
+		//*****************************************************************
+
+		private void OnExpandRefdes_Menu(object sender, EventArgs e)
+		{
+			CommonDlgs.ExpandRefdes pDlg = new CommonDlgs.ExpandRefdes(GetColumnNames(), "Refdes", this);
+			pDlg.ShowDialog(this);
+		}
+
+		private void OnRefdesCheck_Menu(object sender, EventArgs e)
+		{
+			CommonDlgs.RefdesCheck pDlg = new CommonDlgs.RefdesCheck(GetColumnNames(), "Refdes", this);
+			pDlg.ShowDialog(this);
+		}
+
+		private void OnExpandItems_Menu(object sender, EventArgs e)
+		{
+			CommonDlgs.ExpandItems pDlg = new CommonDlgs.ExpandItems(GetColumnNames(), this);
+			pDlg.ShowDialog(this);
+		}
+
+		private void OnCreateParentColumn_Menu(object sender, EventArgs e)
+		{
+			CommonDlgs.CreateParentColumn pDlg = new CommonDlgs.CreateParentColumn(GetColumnNames(), "");
+			if (pDlg.ShowDialog(this) == DialogResult.OK)
+				CreateParentColumn(pDlg.strLevelCol, pDlg.strPNCol, pDlg.strParentPNCol, pDlg.strTopLevelPN);
+		}
+
+		/// <summary>
+		/// Expands ("R1-R3" to "R1,R2,R3") or condenses (the reverse) every refdes cell of the
+		/// column through the Valbeno web service.
+		/// </summary>
+		public void ExpandRefdes(string strColumn, bool bExpand)
+		{
+			try
+			{
+				ValbenoSystemWebServices.SystemServicesSoapClient ValbenoSystemServices = new ValbenoSystemWebServices.SystemServicesSoapClient();
+				Cursor.Current = Cursors.WaitCursor;
+				foreach (DataRow pRow in dtCurrentSheet.Rows)
+				{
+					if (pRow.RowState == DataRowState.Deleted)
+						continue;
+					string strValue = GetDataRowData(pRow, strColumn, "");
+					if (strValue.Trim().Length < 1)
+						continue;
+					if (bExpand)
+						pRow[strColumn] = ValbenoSystemServices.ExpandRefdes(strValue);
+					else
+						pRow[strColumn] = ValbenoSystemServices.CondenseRefdes(strValue);
+				}
+				Cursor.Current = Cursors.Default;
+			}
+			catch (System.Exception objErr)
+			{
+				Cursor.Current = Cursors.Default;
+				MessageBox.Show(objErr.Message, "OmniBOM");
+			}
+		}
+
+		/// <summary>
+		/// Writes "Mismatch" into the results column of each row whose quantity differs from the
+		/// number of its reference designators, and clears it in the others. Rows without
+		/// reference designators are not checked.
+		/// </summary>
+		public void CheckQtyRefdesMismatch(string strQtyCol, string strRefdesCol, string strResultCol)
+		{
+			ArrayList alRowRefdes = GetExpandedRefdes(strRefdesCol, strResultCol);
+			if (alRowRefdes == null)
+				return;
+			for (int nRow = 0; nRow < dtCurrentSheet.Rows.Count; nRow++)
+			{
+				DataRow pRow = dtCurrentSheet.Rows[nRow];
+				if (pRow.RowState == DataRowState.Deleted)
+					continue;
+				int nCount = ((ArrayList)alRowRefdes[nRow]).Count;
+				double dQty;
+				string strResult = "";
+				if (nCount > 0 &&
+					(!double.TryParse(GetDataRowData(pRow, strQtyCol, ""), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dQty) || dQty != nCount))
+					strResult = "Mismatch";
+				pRow[strResultCol] = strResult;
+			}
+		}
+
+		/// <summary>
+		/// Writes "Duplicate: " and the repeated reference designators into the results column of
+		/// each row that holds a designator found more than once in the column, and clears it in
+		/// the others.
+		/// </summary>
+		public void CheckDuplicateRefdes(string strRefdesCol, string strResultCol)
+		{
+			ArrayList alRowRefdes = GetExpandedRefdes(strRefdesCol, strResultCol);
+			if (alRowRefdes == null)
+				return;
+			Hashtable htCount = new Hashtable();
+			foreach (ArrayList alRefdes in alRowRefdes)
+			{
+				foreach (string strRefdes in alRefdes)
+					htCount[strRefdes.ToLower()] = (htCount[strRefdes.ToLower()] == null) ? 1 : (int)htCount[strRefdes.ToLower()] + 1;
+			}
+			for (int nRow = 0; nRow < dtCurrentSheet.Rows.Count; nRow++)
+			{
+				if (dtCurrentSheet.Rows[nRow].RowState == DataRowState.Deleted)
+					continue;
+				string strResult = "";
+				foreach (string strRefdes in (ArrayList)alRowRefdes[nRow])
+				{
+					if ((int)htCount[strRefdes.ToLower()] > 1)
+						strResult += (strResult.Length > 0 ? "," : "Duplicate: ") + strRefdes;
+				}
+				dtCurrentSheet.Rows[nRow][strResultCol] = strResult;
+			}
+		}
+
+		/// <summary>
+		/// Adds the results column if the sheet lacks it, and returns, for each row, the list of its
+		/// reference designators as the Valbeno web service expands them; null after an error.
+		/// </summary>
+		private ArrayList GetExpandedRefdes(string strRefdesCol, string strResultCol)
+		{
+			ArrayList alRowRefdes = new ArrayList();
+			try
+			{
+				ValbenoSystemWebServices.SystemServicesSoapClient ValbenoSystemServices = new ValbenoSystemWebServices.SystemServicesSoapClient();
+				Cursor.Current = Cursors.WaitCursor;
+				foreach (DataRow pRow in dtCurrentSheet.Rows)
+				{
+					string strValue = pRow.RowState == DataRowState.Deleted ? "" : GetDataRowData(pRow, strRefdesCol, "");
+					ArrayList alRefdes = new ArrayList();
+					if (pRow.RowState != DataRowState.Deleted && strValue.Trim().Length > 0)
+					{
+						foreach (string strRefdes in ExpandDelimitedString(ValbenoSystemServices.ExpandRefdes(strValue), ",", false))
+						{
+							if (strRefdes.Length > 0)
+								alRefdes.Add(strRefdes);
+						}
+					}
+					alRowRefdes.Add(alRefdes);
+				}
+				Cursor.Current = Cursors.Default;
+			}
+			catch (System.Exception objErr)
+			{
+				Cursor.Current = Cursors.Default;
+				MessageBox.Show(objErr.Message, "OmniBOM");
+				return null;
+			}
+			AddColumns(new ArrayList(new string[] { strResultCol }));
+			return alRowRefdes;
+		}
+
+		/// <summary>
+		/// Splits each row whose strColumn holds several entries (separated by strSep; with
+		/// bExpandDash, "U1-3" counts as U1,U2,U3) into one row per entry, which sets strResetQtyCol
+		/// (unless "") to 1. With bKeepOriginal the original row stays, followed by its expanded rows.
+		/// </summary>
+		public void ExpandItems(string strColumn, string strSep, string strResetQtyCol, bool bExpandDash, bool bKeepOriginal)
+		{
+			try
+			{
+				ValbenoSystemWebServices.SystemServicesSoapClient ValbenoSystemServices = null;
+				for (int nRow = dtCurrentSheet.Rows.Count - 1; nRow >= 0; nRow--)
+				{
+					DataRow pRow = dtCurrentSheet.Rows[nRow];
+					if (pRow.RowState == DataRowState.Deleted)
+						continue;
+					ArrayList alItems = new ArrayList();
+					foreach (string strEntry in ExpandDelimitedString(GetDataRowData(pRow, strColumn, ""), strSep, false))
+					{
+						if (strEntry.Length < 1)
+							continue;
+						if (bExpandDash && strEntry.IndexOf('-') > 0)
+						{
+							if (ValbenoSystemServices == null)
+								ValbenoSystemServices = new ValbenoSystemWebServices.SystemServicesSoapClient();
+							alItems.AddRange(ExpandDelimitedString(ValbenoSystemServices.ExpandRefdes(strEntry), ",", false));
+						}
+						else
+							alItems.Add(strEntry);
+					}
+					if (alItems.Count < 2)
+						continue;
+
+					for (int i = alItems.Count - 1; i >= 0; i--)
+					{
+						DataRow pNewRow = dtCurrentSheet.NewRow();
+						pNewRow.ItemArray = pRow.ItemArray;
+						pNewRow[strColumn] = alItems[i];
+						if (strResetQtyCol.Length > 0)
+							pNewRow[strResetQtyCol] = "1";
+						dtCurrentSheet.Rows.InsertAt(pNewRow, nRow + 1);
+					}
+					if (!bKeepOriginal)
+						dtCurrentSheet.Rows.RemoveAt(nRow);
+				}
+			}
+			catch (System.Exception objErr)
+			{
+				MessageBox.Show(objErr.Message, "OmniBOM");
+			}
+		}
+
+		/// <summary>
+		/// Fills strParentPNCol (added if missing) of each row with the part number of the nearest
+		/// row above it one level up; level 1 rows get strTopLevelPN. Levels are the digits of
+		/// strLevelCol, so "..2" is level 2; rows without a level are left alone.
+		/// </summary>
+		public void CreateParentColumn(string strLevelCol, string strPNCol, string strParentPNCol, string strTopLevelPN)
+		{
+			AddColumns(new ArrayList(new string[] { strParentPNCol }));
+			// alLevelPN[n] is the part number of the last row seen at level n; level 0 is the top.
+			ArrayList alLevelPN = new ArrayList();
+			alLevelPN.Add(strTopLevelPN);
+			foreach (DataRow pRow in dtCurrentSheet.Rows)
+			{
+				if (pRow.RowState == DataRowState.Deleted)
+					continue;
+				string strLevel = StripNonNumericCharacters(GetDataRowData(pRow, strLevelCol, ""));
+				if (strLevel.Length < 1)
+					continue;
+				int nLevel = Convert.ToInt32(strLevel);
+				pRow[strParentPNCol] = (nLevel >= 1 && nLevel <= alLevelPN.Count) ? alLevelPN[nLevel - 1] : "";
+				if (nLevel < alLevelPN.Count)
+					alLevelPN.RemoveRange(nLevel, alLevelPN.Count - nLevel);
+				while (alLevelPN.Count < nLevel)
+					alLevelPN.Add("");
+				alLevelPN.Add(GetDataRowData(pRow, strPNCol, ""));
+			}
+		}
+
+		//*****************************************************************
 		// Helpers
 		//*****************************************************************
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Xml;
 using System.IO;
+using CADKit.Scripting;
 
 namespace OmniBOM.Scripting
 {
