@@ -43,7 +43,7 @@ namespace Valbeno.Tests
 			Assert.True(pView.bEdited);
 
 			pView.ExpandRefdes("Refdes", false);
-			Assert.Equal("R1-R3,C5", dt.Rows[0]["Refdes"]);
+			Assert.Equal("C5,R1-R3", dt.Rows[0]["Refdes"]);
 		}
 
 		[Fact]

@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Configuration;
+using System.ServiceModel.Configuration;
 using Xunit;
 
 namespace Valbeno.Tests
@@ -57,6 +60,28 @@ namespace Valbeno.Tests
 				}
 				Thread.Sleep(200);
 			}
+			PointServiceEndpoint();
+			// as OmniBOM's Program.Main does, so that SOAP calls made beside forms do not stall
+			System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+		}
+
+		/// <summary>
+		/// Points the SOAP endpoint in the test host's .config (a copy of OmniBOM's App.config) at
+		/// this server, as the options page does in the program's .config. A SOAP client reads it
+		/// when the first one is made, so this comes before any test uses the service.
+		/// </summary>
+		private void PointServiceEndpoint()
+		{
+			ExeConfigurationFileMap pMap = new ExeConfigurationFileMap();
+			pMap.ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+			Configuration pConfig = ConfigurationManager.OpenMappedExeConfiguration(pMap, ConfigurationUserLevel.None);
+			foreach (ChannelEndpointElement pEndpoint in ((ClientSection)pConfig.GetSection("system.serviceModel/client")).Endpoints)
+				pEndpoint.Address = new Uri(ServiceUrl + "WebServices/SystemServices.asmx");
+			pConfig.Save();
+			// Mono's ConfigurationManager reads the .config once per process and ignores
+			// RefreshSection, so its copy is dropped: the next SOAP client reads the file again.
+			object pConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+			pConfigSystem.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(pConfigSystem, null);
 		}
 
 		public void Dispose()
