@@ -19,6 +19,8 @@ namespace CADKit.PADS
         {
             pPADSForm = pRent;
             InitializeComponent();
+            // Handle made first: Mono's grid makes its columns again when it gets its handle
+            IntPtr hGrid = dgSearchParams.Handle;
         }
 
         public void LoadSettings()

@@ -15,6 +15,8 @@ namespace CADKit.PADS
         {
             pPADSForm = pRent;
             InitializeComponent();
+            // Handle made first: Mono's grid makes its columns again when it gets its handle
+            IntPtr hGrid = dgSearchResults.Handle;
         }
         public void LoadSettings()
         {

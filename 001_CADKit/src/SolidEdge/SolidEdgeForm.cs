@@ -94,6 +94,8 @@ namespace CADKit.SolidEdge
 
 			// Binding first lets the grid create a column for each table column added in
 			// LoadDataFields, so grid indices follow the table column order.
+			// Handle made first: Mono's grid makes its columns again when it gets its handle
+			IntPtr hGrid = dgAssemblyItems.Handle;
 			dgAssemblyItems.DataSource = dtCurrentAssembly;
 			LoadDataFields();
 			ResizeWindow();
@@ -176,14 +178,11 @@ namespace CADKit.SolidEdge
 			string strSort = strColName;
 			if (!bSortAscending) { strSort = strSort + " DESC"; }
 
-			// Sorting builds a new table from the sorted view and rebinds the grid. The old table
-			// is emptied, so anything still holding it sees no rows.
+			// The sorted rows go back into the bound table, so the grid keeps its column layout.
 			System.Data.DataTable dtTemp = dtCurrentAssembly.Copy();
 			dtTemp.DefaultView.Sort = strSort;
 			dtCurrentAssembly.Clear();
-			dtCurrentAssembly = dtTemp.DefaultView.ToTable();
-			dgAssemblyItems.DataSource = dtCurrentAssembly;
-			// Rebinding regenerates the grid columns, which come back with the default sort mode.
+			dtCurrentAssembly.Merge(dtTemp.DefaultView.ToTable());
 			ResetSorting();
 		}
 

@@ -75,6 +75,8 @@ namespace CADKit.SolidWorks
 			}
 			
 			// Load Data Fields
+			// Handle made first: Mono's grid makes its columns again when it gets its handle
+			IntPtr hGrid = dgAssemblyItems.Handle;
 			dgAssemblyItems.DataSource = dtCurrentAssembly;
 			LoadDataFields();
 			
@@ -182,10 +184,9 @@ namespace CADKit.SolidWorks
 			DataTable tmpTable = dtCurrentAssembly.Copy();
 			tmpTable.DefaultView.Sort = strSortKeys;
 			
-			// Rebind data
+			// The sorted rows go back into the bound table, so the grid keeps its column layout
 			dtCurrentAssembly.Clear();
-			dtCurrentAssembly = tmpTable.DefaultView.ToTable();
-			dgAssemblyItems.DataSource = dtCurrentAssembly;
+			dtCurrentAssembly.Merge(tmpTable.DefaultView.ToTable());
 			
 			// Reset sorting
 			ResetSorting();
