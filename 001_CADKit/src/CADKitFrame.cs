@@ -21,8 +21,8 @@ namespace CADKit {
     /// </summary>
     public partial class CADKitFrame : Form {
         public string strUserID = "";           // Valbeno user ID of the logged in user ("-3" is public)
-        public string strLoginUser = "";        // login used for the database connection
-        public string strLoginPwd = "";
+        private string strLoginUser = "";       // login used for the database connection
+        private string strLoginPwd = "";
         // toolkit user options, PADS fields, filters and ignore lists of this user
         public string strToolkitFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "CADKit"), "CADKitToolkit.xml");
 

@@ -11,8 +11,8 @@ namespace CADKit.Prefs
 	public partial class Preferences : Form
 	{
 		public CADKitFrame pKitFrame;
-		public UserControl[] aPages = new UserControl[7];
-		public ArrayList alShownPages = new ArrayList();
+		private UserControl[] aPages = new UserControl[7];
+		private ArrayList alShownPages = new ArrayList();
 		private int nStartPage;
 
 		#region Initialize
