@@ -35,6 +35,10 @@ namespace OmniBOM
 			this.refdesCheckToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.expandItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.createParentColumnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.valbenoSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.updateFromValbenoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addFromValbenoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.uploadToValbenoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			((System.ComponentModel.ISupportInitialize)(this.dgSheet)).BeginInit();
 			this.menuStripView.SuspendLayout();
 			this.SuspendLayout();
@@ -56,7 +60,11 @@ namespace OmniBOM
 			this.expandRefdesToolStripMenuItem,
 			this.refdesCheckToolStripMenuItem,
 			this.expandItemsToolStripMenuItem,
-			this.createParentColumnToolStripMenuItem});
+			this.createParentColumnToolStripMenuItem,
+			this.valbenoSeparator1,
+			this.updateFromValbenoToolStripMenuItem,
+			this.addFromValbenoToolStripMenuItem,
+			this.uploadToValbenoToolStripMenuItem});
 			this.toolsToolStripMenuItem.MergeAction = System.Windows.Forms.MergeAction.MatchOnly;
 			this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
 			this.toolsToolStripMenuItem.Text = "&Tools";
@@ -88,6 +96,29 @@ namespace OmniBOM
 			this.createParentColumnToolStripMenuItem.Name = "createParentColumnToolStripMenuItem";
 			this.createParentColumnToolStripMenuItem.Text = "Create &Parent Column...";
 			this.createParentColumnToolStripMenuItem.Click += new System.EventHandler(this.OnCreateParentColumn_Menu);
+			// 
+			// valbenoSeparator1
+			// 
+			this.valbenoSeparator1.Name = "valbenoSeparator1";
+			// 
+			// updateFromValbenoToolStripMenuItem
+			// 
+			this.updateFromValbenoToolStripMenuItem.Name = "updateFromValbenoToolStripMenuItem";
+			this.updateFromValbenoToolStripMenuItem.Text = "&Update From Valbeno...";
+			this.updateFromValbenoToolStripMenuItem.Click += new System.EventHandler(this.OnUpdateFromValbeno_Menu);
+			// 
+			// addFromValbenoToolStripMenuItem
+			// 
+			this.addFromValbenoToolStripMenuItem.Name = "addFromValbenoToolStripMenuItem";
+			this.addFromValbenoToolStripMenuItem.Text = "&Add Items From Valbeno...";
+			this.addFromValbenoToolStripMenuItem.Click += new System.EventHandler(this.OnAddFromValbeno_Menu);
+			// 
+			// uploadToValbenoToolStripMenuItem
+			// 
+			this.uploadToValbenoToolStripMenuItem.Image = global::OmniBOM.Properties.Resources.valbeno;
+			this.uploadToValbenoToolStripMenuItem.Name = "uploadToValbenoToolStripMenuItem";
+			this.uploadToValbenoToolStripMenuItem.Text = "Upload to &Valbeno...";
+			this.uploadToValbenoToolStripMenuItem.Click += new System.EventHandler(this.OnUploadToValbeno_Menu);
 			// 
 			// dgSheet
 			// 
@@ -127,5 +158,9 @@ namespace OmniBOM
 		private System.Windows.Forms.ToolStripMenuItem refdesCheckToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem expandItemsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem createParentColumnToolStripMenuItem;
+		private System.Windows.Forms.ToolStripSeparator valbenoSeparator1;
+		private System.Windows.Forms.ToolStripMenuItem updateFromValbenoToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem addFromValbenoToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem uploadToValbenoToolStripMenuItem;
 	}
 }

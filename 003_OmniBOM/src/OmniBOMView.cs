@@ -190,6 +190,9 @@ namespace OmniBOM
 		private void OnSheetColumnsChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
 		{
 			bEdited = true;
+			// Mono's grid does not take up columns added to a table it already shows.
+			dgSheet.DataSource = null;
+			dgSheet.DataSource = dtCurrentSheet;
 		}
 
 		private void OmniBOMView_FormClosing(object sender, FormClosingEventArgs e)
@@ -635,6 +638,27 @@ namespace OmniBOM
 		//*****************************************************************************
 		// Valbeno database: item lookups, Valbeno BOM, BOM import data set, wizards
 		//*****************************************************************************
+
+		private void OnUpdateFromValbeno_Menu(object sender, EventArgs e)
+		{
+			new UpdateWizard.SearchValbeno(this, 0).ShowDialog(this);
+		}
+
+		private void OnAddFromValbeno_Menu(object sender, EventArgs e)
+		{
+			new UpdateWizard.SearchValbeno(this, 1).ShowDialog(this);
+		}
+
+		/// <summary>
+		/// The data set is named after the BOM's file, or its sheet for a BOM without one.
+		/// </summary>
+		private void OnUploadToValbeno_Menu(object sender, EventArgs e)
+		{
+			string strDataSetName = dtCurrentSheet.TableName;
+			if (strFileName.Length > 0)
+				strDataSetName = System.IO.Path.GetFileNameWithoutExtension(strFileName);
+			new ValbenoUpload.ValbenoUpload(this, strDataSetName).ShowDialog(this);
+		}
 
 		/// <summary>
 		/// Runs one query on the Valbeno database; the values go in as @p0, @p1 and so on.
