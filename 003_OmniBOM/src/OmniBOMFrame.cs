@@ -64,7 +64,8 @@ namespace OmniBOM
 
 		/// <summary>
 		/// Logs in to Valbeno as LoginUser with LoginPwd. With AutoLogin off, the login name and
-		/// password are asked for first. An unknown login name is reported and leaves strUserID empty.
+		/// password are asked for first. An unknown login name is reported and leaves strUserID empty,
+		/// as does a server that can't be reached.
 		/// </summary>
 		public void Login()
 		{
@@ -92,9 +93,10 @@ namespace OmniBOM
 				if (strUserID.Length < 1)
 					MessageBox.Show("User " + strLogin + " is not known to Valbeno.", "OmniBOM");
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				MessageBox.Show(ex.Message, "OmniBOM");
+				// Without a Valbeno server OmniBOM still works on files; the Valbeno jobs report
+				// the connection error when they are used.
 			}
 		}
 
