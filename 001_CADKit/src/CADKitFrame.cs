@@ -204,6 +204,40 @@ namespace CADKit {
         }
 
         /// <summary>
+        /// ID and status of a change entry; strChangeID stays "" when the number is not found.
+        /// </summary>
+        public void GetChangeItemIDStatus(string strChangeNumber, ref string strChangeID, ref string strStatus) {
+            strChangeID = GetChangeItemID(strChangeNumber);
+            strStatus = "";
+            if (strChangeID.Length > 0) {
+                strStatus = GetSQLValue("SELECT Status FROM ChangeEntry WHERE ID=@ID", "@ID", strChangeID);
+            }
+        }
+
+        /// <summary>
+        /// Rev ID of the item's revision strRev, "" when there is none. With bCurrentIfBlank a blank
+        /// strRev means the item's current revision, whose name is written back to strRev.
+        /// </summary>
+        public string GetRevisionID(string strItemID, ref string strRev, bool bCurrentIfBlank) {
+            try {
+                if (strRev.Length < 1 && bCurrentIfBlank) {
+                    strRev = GetSQLValue("SELECT Rev.Rev FROM EntryInfo INNER JOIN Rev ON EntryInfo.Rev = Rev.ID WHERE EntryInfo.ID=@ItemID", "@ItemID", strItemID);
+                }
+                using (SqlConnection pCon = new SqlConnection(strDBConnectString)) {
+                    pCon.Open();
+                    SqlCommand pCmd = new SqlCommand("SELECT ID FROM Rev WHERE EntryID=@ItemID AND Rev=@Rev", pCon);
+                    pCmd.Parameters.AddWithValue("@ItemID", strItemID);
+                    pCmd.Parameters.AddWithValue("@Rev", strRev);
+                    object oValue = pCmd.ExecuteScalar();
+                    return (oValue == null || oValue == DBNull.Value) ? "" : oValue.ToString();
+                }
+            } catch (Exception excp) {
+                MessageBox.Show(excp.Message, "CADKit");
+                return "";
+            }
+        }
+
+        /// <summary>
         /// Item ID, current revision ID and revision of a part number on an open connection.
         /// strItemID stays "" when the part is not found.
         /// </summary>

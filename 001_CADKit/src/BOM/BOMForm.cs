@@ -38,6 +38,7 @@ namespace CADKit.BOM
 		// global variables
 		public bool bVerifyRev = false;			// bool to verify revision when verifying BOM against Valbeno Item table
 		public int nSourceAdapter = 0;
+		private string strSortedColumn = "";
 
 
 		public BOMForm(CADKitFrame pRent)
@@ -46,6 +47,8 @@ namespace CADKit.BOM
 			//
 			this.pKitFrame = pRent;
 			InitializeComponent();
+			// Mono's grid makes its columns again when its handle is made, so the handle comes first.
+			IntPtr hGrid = this.dgBOM.Handle;
 			// The grid must be bound before LoadDataFields, because that method indexes grid
 			// columns generated from the table.
 			this.dgBOM.DataSource = this.dtCurrentBOM;
@@ -130,6 +133,7 @@ namespace CADKit.BOM
 			this.dgBOM.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.dgBOM.Size = new System.Drawing.Size(659, 423);
 			this.dgBOM.TabIndex = 4;
+			this.dgBOM.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnColumnHeaderClick);
 			// 
 			// tbsSave
 			// 
@@ -251,6 +255,9 @@ namespace CADKit.BOM
 			dtCurrentBOM.Columns.Add("ItemID");              // 42
 			dtCurrentBOM.Columns.Add("RevID");               // 43
 			dtCurrentBOM.Columns.Add("Current Rev");         // 44
+			// Mono's grid makes no columns for those added to a table that is already bound
+			this.dgBOM.DataSource = null;
+			this.dgBOM.DataSource = this.dtCurrentBOM;
 
 			// Other methods depend on these fixed column indexes: 3 Results, 14 Parent, 18-37
 			// Custom, 44 Current Rev. Inserting a column above shifts all of them.
@@ -301,16 +308,20 @@ namespace CADKit.BOM
 			// clear the original data table
 			dtCurrentBOM.Clear();
 
-			// get the sorted data table
-			dtCurrentBOM = newDataTable.DefaultView.ToTable();
+			// the sorted rows go back into the bound table, so the grid keeps its column layout
+			dtCurrentBOM.Merge(newDataTable.DefaultView.ToTable());
 
-			// set the data grid to the newly sorted data table
-			this.dgBOM.DataSource = dtCurrentBOM;
-
-			// This is re-applied after rebinding so the grid columns stay in programmatic sort
-			// mode.
 			ResetSorting();
 }		//SortColumn
+
+
+		// A header click sorts by that column, descending when the same column is clicked again
+		private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+		{
+			string strColName = "[" + dgBOM.Columns[e.ColumnIndex].DataPropertyName + "]";
+			SortColumn(strColName, strSortedColumn != strColName);
+			strSortedColumn = (strSortedColumn != strColName) ? strColName : "";
+		}
 
 
 		public void AutosizeColumns()
@@ -468,8 +479,8 @@ namespace CADKit.BOM
 				parms[0] = ((object)true);
 				// Excel is bound late through its ProgID and made visible before the sheet is
 				// filled.
-				Type typeApp = System.Type.GetTypeFromProgID("Excel.Application");
-				object newApp = Activator.CreateInstance(typeApp);
+				object newApp = Microsoft.VisualBasic.Interaction.CreateObject("Excel.Application");
+				Type typeApp = newApp.GetType();
 				typeApp.InvokeMember("Visible", BindingFlags.SetProperty, null, newApp, parms);
 
 				// get Workbooks
@@ -552,10 +563,14 @@ namespace CADKit.BOM
 				parms[0] = strSaveFile;
 				oWorkBook.GetType().InvokeMember("SaveAs", BindingFlags.InvokeMethod | BindingFlags.OptionalParamBinding, null, oWorkBook, parms);
 
-				Marshal.ReleaseComObject(oWorkSheet);
-				Marshal.ReleaseComObject(oWorkBook);
-				Marshal.ReleaseComObject(oWorkBooks);
-				Marshal.ReleaseComObject(newApp);
+				// the Excel stand-in under Mono is a plain managed object, not a COM object
+				if (Marshal.IsComObject(newApp))
+				{
+					Marshal.ReleaseComObject(oWorkSheet);
+					Marshal.ReleaseComObject(oWorkBook);
+					Marshal.ReleaseComObject(oWorkBooks);
+					Marshal.ReleaseComObject(newApp);
+				}
 			}
 			catch (Exception ex)
 			{

@@ -43,12 +43,15 @@ namespace CADKit.BOM
         public string strDefaultVault = "";
         public string strUploadFolder = "";
         public bool bCloseBOMOnClose = false;
+        private string strSortedColumn = "";
 
         public DocumentCheckin(BOMForm pBOM, bool bInCloseBOMOnClose)
         {
             this.pBOMForm = pBOM;
             this.bCloseBOMOnClose = bInCloseBOMOnClose;
             this.InitializeComponent();
+            // Mono's grid makes its columns again when its handle is made, so the handle comes first.
+            IntPtr hGrid = this.dgDocuments.Handle;
             this.dgDocuments.DataSource = this.dtDocumentList;
             this.LoadDataFields();
             this.ResizeWindow();
@@ -73,6 +76,9 @@ namespace CADKit.BOM
             this.dtDocumentList.Columns.Add("ItemID");
             this.dtDocumentList.Columns.Add("RevID");
             this.dtDocumentList.Columns.Add("UID");
+            // Mono's grid makes no columns for those added to a table that is already bound
+            this.dgDocuments.DataSource = null;
+            this.dgDocuments.DataSource = this.dtDocumentList;
             this.dgDocuments.Columns[0].Visible = false;
             this.dgDocuments.Columns[1].Visible = false;
             this.dgDocuments.Columns[2].Visible = false;
@@ -104,15 +110,22 @@ namespace CADKit.BOM
             string sort = strColName;
             if (!bSortAscending)
                 sort += " DESC";
-            // DefaultView.ToTable builds a new table in sorted order, and the grid is rebound to
-            // it. The columns are regenerated, so read-only and sort settings are applied again.
-            // For example, "Title" with descending order gives the sort string "Title DESC".
+            // DefaultView.ToTable builds the rows in sorted order, and they go back into the bound
+            // table, so the grid keeps its column layout. For example, "Title" with descending
+            // order gives the sort string "Title DESC".
             DataTable table = this.dtDocumentList.Copy();
             table.DefaultView.Sort = sort;
             this.dtDocumentList.Clear();
-            this.dtDocumentList = table.DefaultView.ToTable();
-            this.dgDocuments.DataSource = this.dtDocumentList;
+            this.dtDocumentList.Merge(table.DefaultView.ToTable());
             this.ResetSorting();
+        }
+
+        // A header click sorts by that column, descending when the same column is clicked again
+        private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            string strColName = "[" + this.dgDocuments.Columns[e.ColumnIndex].DataPropertyName + "]";
+            this.SortColumn(strColName, this.strSortedColumn != strColName);
+            this.strSortedColumn = (this.strSortedColumn != strColName) ? strColName : "";
         }
 
         public void AutosizeColumns()
@@ -602,7 +615,6 @@ namespace CADKit.BOM
                             DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)gridRow.Cells[3];
                             if (row != null && (bool)cell.EditedFormattedValue)
                             {
-                                row["Results"] = "File not selected for upload";
                                 string strPartNumber = (string)row["Part Number"];
                                 string strFileURL = (string)row["File"];
                                 string strTitle = (string)row["Title"];
@@ -642,6 +654,8 @@ namespace CADKit.BOM
                                 }
                                 row["Results"] = strResult;
                             }
+                            else if (row != null)
+                                row["Results"] = "File not selected for upload";
                         }
                     }
                     this.dgDocuments.Columns[3].Visible = true;
@@ -859,6 +873,7 @@ namespace CADKit.BOM
             this.dgDocuments.Size = new System.Drawing.Size(659, 346);
             this.dgDocuments.TabIndex = 8;
             this.dgDocuments.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.OnFileListDoubleClick);
+            this.dgDocuments.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnColumnHeaderClick);
             // 
             // label1
             // 
