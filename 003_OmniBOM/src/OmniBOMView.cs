@@ -190,9 +190,15 @@ namespace OmniBOM
 		private void OnSheetColumnsChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
 		{
 			bEdited = true;
-			// Mono's grid does not take up columns added to a table it already shows.
-			dgSheet.DataSource = null;
-			dgSheet.DataSource = dtCurrentSheet;
+			// Mono's grid does not show a column added to its table once it has made its first ones
+			// (when shown), so the column is added to the grid as well.
+			DataColumn pColumn = (DataColumn)e.Element;
+			if (e.Action == System.ComponentModel.CollectionChangeAction.Add && dgSheet.Columns.Count > 0 && !dgSheet.Columns.Contains(pColumn.ColumnName))
+			{
+				DataGridViewTextBoxColumn pGridColumn = new DataGridViewTextBoxColumn();
+				pGridColumn.Name = pGridColumn.HeaderText = pGridColumn.DataPropertyName = pColumn.ColumnName;
+				dgSheet.Columns.Add(pGridColumn);
+			}
 		}
 
 		private void OmniBOMView_FormClosing(object sender, FormClosingEventArgs e)
