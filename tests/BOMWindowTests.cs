@@ -68,10 +68,12 @@ namespace Valbeno.Tests
 		}
 
 		/// <summary>
-		/// Runs the action and answers No/OK to each message box it shows (they would wait for a user).
+		/// Runs the action and answers No/OK to each message box it shows (they would wait for a
+		/// user); returns their texts (Mono's message box form keeps it in msgbox_text).
 		/// </summary>
-		private static void AnswerMessageBoxes(Action pAction)
+		private static ArrayList AnswerMessageBoxes(Action pAction)
 		{
+			ArrayList alTexts = new ArrayList();
 			Timer pTimer = new Timer();
 			pTimer.Interval = 100;
 			pTimer.Tick += (s, e) =>
@@ -80,6 +82,7 @@ namespace Valbeno.Tests
 				{
 					if (pForm.GetType().Name == "MessageBoxForm")
 					{
+						alTexts.Add(pForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pForm));
 						pForm.DialogResult = DialogResult.No;
 						break;
 					}
@@ -94,6 +97,7 @@ namespace Valbeno.Tests
 			{
 				pTimer.Stop();
 			}
+			return alTexts;
 		}
 
 		private static void Click(Control pParent, string strButton)
@@ -144,7 +148,7 @@ namespace Valbeno.Tests
 		public void ExcelExportWritesAWorkbookOfTheVisibleColumns()
 		{
 			string strFile = Path.Combine(strTempDir, "bom.xlsx");
-			AnswerMessageBoxes(() => pBOM.SaveToExcel(strFile));
+			Assert.Empty(AnswerMessageBoxes(() => pBOM.SaveToExcel(strFile)));
 
 			string strSheet;
 			using (ZipArchive pZip = ZipFile.OpenRead(strFile))
@@ -245,6 +249,23 @@ namespace Valbeno.Tests
 			Assert.Equal("2", pNext.dtDocumentList.Rows[0]["Version"]);
 			Assert.Equal("1", pNext.dtDocumentList.Rows[1]["Version"]);
 			pNext.Close();
+		}
+
+		[Fact]
+		public void CheckinToAnUnknownChangeSaysSoAndUploadsNothing()
+		{
+			ArrayList alNames = new ArrayList { "DefaultImportObject", "DocumentCheckin-UploadFolder" };
+			ArrayList alValues = new ArrayList { "1", strTempDir };
+			pFrame.SetToolkitUserOptions("CADKit", "DocumentCheckIn", ref alNames, ref alValues);
+			DocumentCheckin pDlg = new DocumentCheckin(pBOM, false);
+			pDlg.Show();
+			pDlg.Controls["tbxECONumber"].Text = "ECO-9999";
+
+			ArrayList alTexts = AnswerMessageBoxes(() => ((ToolStrip)pDlg.Controls["toolStrip1"]).Items["btnUpload"].PerformClick());
+
+			Assert.Equal(new ArrayList { "Specified Change/ECO number was not found." }, alTexts);
+			Assert.Equal(0, GetValbenoData("SELECT ID FROM Attachment WHERE Tool='Valbeno CADKit'").Rows.Count);
+			pDlg.Close();
 		}
 
 		[Fact]

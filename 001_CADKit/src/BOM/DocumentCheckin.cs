@@ -660,10 +660,9 @@ namespace CADKit.BOM
                     }
                     this.dgDocuments.Columns[3].Visible = true;
                     this.dgDocuments.Columns[4].Visible = true;
-                    // This runs even when an ECO check above failed, and it replaces that message.
-                    // At least one accepted file is needed to reach the success branch, even if
-                    // other rows failed.
-                    if (alFiles.Count < 1)
+                    // A failed ECO check above keeps its own message. At least one accepted file
+                    // is needed to reach the success branch, even if other rows failed.
+                    if (alFiles.Count < 1 && strMessage.Length < 1)
                         strMessage = "No documents uploaded";
                     if (strMessage.Length > 0)
                     {
