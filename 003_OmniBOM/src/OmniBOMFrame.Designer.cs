@@ -37,6 +37,7 @@ namespace OmniBOM
 			this.fileSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.compareToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.scriptingToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.windowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -117,10 +118,18 @@ namespace OmniBOM
 			// toolsToolStripMenuItem
 			// 
 			this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.compareToolStripMenuItem,
 			this.optionsToolStripMenuItem,
 			this.scriptingToolStripMenuItem});
 			this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
 			this.toolsToolStripMenuItem.Text = "&Tools";
+			// 
+			// compareToolStripMenuItem
+			// 
+			this.compareToolStripMenuItem.Image = global::OmniBOM.Properties.Resources.bomcompare;
+			this.compareToolStripMenuItem.Name = "compareToolStripMenuItem";
+			this.compareToolStripMenuItem.Text = "&Compare BOMs...";
+			this.compareToolStripMenuItem.Click += new System.EventHandler(this.OnCompareBOMs_Menu);
 			// 
 			// optionsToolStripMenuItem
 			// 
@@ -170,6 +179,7 @@ namespace OmniBOM
 		private System.Windows.Forms.ToolStripSeparator fileSeparator1;
 		private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem compareToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem scriptingToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem windowToolStripMenuItem;

@@ -182,10 +182,15 @@ namespace OmniBOM
 
 		/// <summary>
 		/// Opens one file in a new BOM window through the import wizard. Back on the wizard's
-		/// first page returns to the file selection.
+		/// first page returns to the file selection. A compare file (.obcx) opens in a compare window.
 		/// </summary>
 		public OmniBOMView OpenFile(string strFileName)
 		{
+			if (System.IO.Path.GetExtension(strFileName).ToLower() == ".obcx")
+			{
+				ShowCompare(strFileName);
+				return null;
+			}
 			OmniBOMView pView = NewHiddenBOM();
 			pView.LoadSheet(new DataTable(System.IO.Path.GetFileNameWithoutExtension(strFileName)), "");
 			ImporterForm pImporter = new ImporterForm(pView, strFileName);
@@ -257,6 +262,22 @@ namespace OmniBOM
 			OmniBOMView pView = GetActiveBOM(false);
 			if (pView != null)
 				pView.SaveAs();
+		}
+
+		private void OnCompareBOMs_Menu(object sender, EventArgs e)
+		{
+			ShowCompare("");
+		}
+
+		/// <summary>
+		/// Opens a BOM compare window. It shows the compare saved in an .obcx file, or with no file
+		/// starts with the compare wizard.
+		/// </summary>
+		public void ShowCompare(string strOBCXFile)
+		{
+			BOMCompare frmCompare = new BOMCompare(this, strOBCXFile);
+			frmCompare.MdiParent = this;
+			frmCompare.Show();
 		}
 
 		private void OnOptions_Menu(object sender, EventArgs e)
