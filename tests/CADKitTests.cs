@@ -57,6 +57,26 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void HomePageLaunchesAnAdapterAndClosesWhenSetTo()
+		{
+			CADKitFrame pFrame = NewFrame();
+			CADKit.Properties.Settings.Default["CloseHomePageOnAdapterLaunch"] = "1";
+			try
+			{
+				pFrame.Show();
+				HomePage pHome = pFrame.ShowHomePage();
+				pHome.LaunchSolidEdgeAdapter();
+				Assert.True(pHome.IsDisposed);
+				Assert.Contains(pFrame.GetSolidEdgeForm(false), pFrame.MdiChildren);
+			}
+			finally
+			{
+				CADKit.Properties.Settings.Default["CloseHomePageOnAdapterLaunch"] = "0";
+				pFrame.Close();
+			}
+		}
+
+		[Fact]
 		public void OptionsSavesOnlyTheShownPagesAndTheFrameReadsThemBack()
 		{
 			CADKitFrame pFrame = NewFrame();
