@@ -289,7 +289,12 @@ namespace CADKit {
 
         public void LaunchFile(string strFile) {
             try {
-                Process.Start(strFile);
+                try {
+                    Process.Start(strFile);
+                } catch (System.ComponentModel.Win32Exception) {
+                    // Mono's shell execute hands no document or URL to the desktop; its opener does.
+                    Process.Start("xdg-open", "\"" + strFile + "\"");
+                }
             } catch (Exception excp) {
                 MessageBox.Show(excp.Message, "CADKit");
             }

@@ -304,7 +304,15 @@ namespace OmniBOM
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(strFileName);
+				try
+				{
+					System.Diagnostics.Process.Start(strFileName);
+				}
+				catch (System.ComponentModel.Win32Exception)
+				{
+					// Mono's shell execute hands no document or URL to the desktop; its opener does.
+					System.Diagnostics.Process.Start("xdg-open", "\"" + strFileName + "\"");
+				}
 			}
 			catch (Exception ex)
 			{
