@@ -16,7 +16,6 @@ namespace CADKit {
         public PADS.PADSForm GetLogicForm(bool bCreate) {
             if ((frmLogic == null || frmLogic.IsDisposed) && bCreate) {
                 frmLogic = new PADS.PADSForm(this);
-                frmLogic.ShowNoFields(GetPADSLogicToolkitFields(true, "").Rows.Count < 1, "No PADS fields specified");
             }
             if (frmLogic != null && !frmLogic.IsDisposed) {
                 ShowChildForm(frmLogic, true);
