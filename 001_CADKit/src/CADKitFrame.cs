@@ -394,11 +394,13 @@ namespace CADKit {
             return -1;
         }
 
+        /// <summary>
+        /// The PADS filter dialog holds this helper; it is called there, not written again.
+        /// </summary>
         public void SelectComboBoxItem(ref ComboBox cbx, string strText) {
-            for (int i = 0; i < cbx.Items.Count; i++) {
-                if (cbx.Items[i].ToString().ToLower() == strText.ToLower()) {
-                    cbx.SelectedIndex = i;
-                }
+            ArrayList alNoOptions = new ArrayList();
+            using (PADS.SaveFilter dlgHelper = new PADS.SaveFilter("", "", ref alNoOptions, "", true, false)) {
+                dlgHelper.SelectComboBoxItem(ref cbx, strText);
             }
         }
 
