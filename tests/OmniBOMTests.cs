@@ -13,7 +13,8 @@ using Xunit;
 namespace Valbeno.Tests
 {
 	/// <summary>
-	/// OmniBOM's start-up jobs: new BOM, save and reopen, command-line files, options.
+	/// OmniBOM's start-up jobs: new BOM, save and reopen, command-line files, options; and a column
+	/// added to a shown BOM.
 	/// </summary>
 	[Collection("Valbeno server")]
 	public class OmniBOMTests : IDisposable
@@ -97,6 +98,28 @@ namespace Valbeno.Tests
 			Assert.Equal(new ArrayList { "Part Number", "Qty" }, pView.GetColumnNames());
 			Assert.Equal("R1-100", pView.dtCurrentSheet.Rows[1]["Part Number"]);
 			Assert.False(pView.bEdited);
+		}
+
+		[Fact]
+		public void ColumnAddedWithTheCurrentCellInTheNewRowIsShown()
+		{
+			pFrame.Show();
+			OmniBOMView pView = pFrame.NewBOM();
+			DataGridView dgSheet = (DataGridView)pView.Controls.Find("dgSheet", true)[0];
+			dgSheet.CurrentCell = dgSheet.Rows[dgSheet.NewRowIndex].Cells[0];
+			Exception pError = null;
+			System.Threading.ThreadExceptionEventHandler pHandler = (o, e) => pError = e.Exception;
+			Application.ThreadException += pHandler;
+			pView.AddColumns(new ArrayList { "Results" });
+			pView.Refresh();
+			Application.DoEvents();
+			Application.ThreadException -= pHandler;
+
+			Assert.Null(pError);
+			Assert.True(dgSheet.Columns.Contains("Results"));
+			// The sheet keeps its rows, and the grid shows them and the new row once each.
+			Assert.Equal(9, pView.dtCurrentSheet.Rows.Count);
+			Assert.Equal(10, dgSheet.RowCount);
 		}
 
 		[Fact]

@@ -79,6 +79,7 @@ namespace OmniBOM
 					return;
 				strLogin = dlgLogin.strNewValue;
 				InputFormText dlgPassword = new InputFormText("Valbeno Login", "Password for " + strLogin + ":", "", true, false);
+				((TextBox)dlgPassword.Controls["tbxValue"]).PasswordChar = '*';
 				if (dlgPassword.ShowDialog(this) != DialogResult.OK)
 					return;
 				SqlConnectionStringBuilder pBuilder = new SqlConnectionStringBuilder(strDBConnectString);

@@ -273,11 +273,15 @@ namespace OmniBOM
 		/// </summary>
 		public void AddColumns(ArrayList alNames)
 		{
+			// Mono's grid, with its current cell in the new row, adds that row to the sheet and
+			// mixes up its own rows when a column is added; without the new row it does neither.
+			dgSheet.AllowUserToAddRows = false;
 			foreach (string strName in alNames)
 			{
 				if (GetDataTableColumnIndex(ref dtCurrentSheet, strName) == -1)
 					dtCurrentSheet.Columns.Add(strName);
 			}
+			dgSheet.AllowUserToAddRows = true;
 		}
 
 		/// <summary>

@@ -21,24 +21,30 @@ namespace OmniBOM
         // the sheet or revision
         public void GetCompareData(ref int nSourceType, ref string strSourceItem, ref string strSourceSheet, ref int nCompareType, ref string strCompareItem, ref string strCompareSheet)
         {
-            XmlTextReader reader = OpenCompareData();
-            while (ReadCompareElement(ref reader))
+            try
             {
-                string strNodeName = reader.Name.ToLower();
-                if (strNodeName == "sourceitem")
+                XmlTextReader reader = OpenCompareData();
+                while (ReadCompareElement(ref reader))
                 {
-                    nSourceType = GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "valbeno bom" ? 1 : 0;
-                    strSourceItem = GetXMLNodeAttribute(ref reader, "src", "");
-                    strSourceSheet = GetXMLNodeAttribute(ref reader, "cfg", "");
+                    string strNodeName = reader.Name.ToLower();
+                    if (strNodeName == "sourceitem")
+                    {
+                        nSourceType = GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "valbeno bom" ? 1 : 0;
+                        strSourceItem = GetXMLNodeAttribute(ref reader, "src", "");
+                        strSourceSheet = GetXMLNodeAttribute(ref reader, "cfg", "");
+                    }
+                    if (strNodeName == "compareitem")
+                    {
+                        nCompareType = GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "valbeno bom" ? 1 : 0;
+                        strCompareItem = GetXMLNodeAttribute(ref reader, "src", "");
+                        strCompareSheet = GetXMLNodeAttribute(ref reader, "cfg", "");
+                    }
                 }
-                if (strNodeName == "compareitem")
-                {
-                    nCompareType = GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "valbeno bom" ? 1 : 0;
-                    strCompareItem = GetXMLNodeAttribute(ref reader, "src", "");
-                    strCompareSheet = GetXMLNodeAttribute(ref reader, "cfg", "");
-                }
+                reader.Close();
             }
-            reader.Close();
+            catch
+            {
+            }
         }
 
         // the field lists are parallel; a "seq" compare type leaves the match field empty
