@@ -169,6 +169,20 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void PADSReloadListsTheDesignsCurrentComponents()
+		{
+			PADSForm pForm = Shown(new PADSForm(pFrame));
+			pForm.dlOperation.SelectedIndex = 1;
+			// the selected R1 gets another part type and R3 is added, selected too
+			XmlElement xmlComp = DesignComponent("R1");
+			xmlComp.SetAttribute("PartType", "RES-1002");
+			((XmlElement)xmlComp.ParentNode.AppendChild(xmlComp.CloneNode(true))).SetAttribute("Name", "R3");
+			xmlComp.OwnerDocument.Save(Path.Combine(strFolder, "design.xml"));
+			pForm.ReloadAll();
+			Assert.Equal(new[] { "R1; RES-1002", "R3; RES-1002" }, Member<ToolStripComboBox>(pForm, "tsbUpdateList").Items.Cast<object>().Select(o => o.ToString()));
+		}
+
+		[Fact]
 		public void PADSUpdatesAComponentFromASearchRow()
 		{
 			PADSForm pForm = Shown(new PADSForm(pFrame));

@@ -330,7 +330,7 @@ namespace CADKit.PADS
             pKitFrame.GetPADSLogicToolkitIgnoreFields(ref alIgnoreVerifyFields, ref alIgnoreVerifyValues, ref alIgnoreBOMFields, ref alIgnoreBOMValues, ref alDisabledBOMFields, ref alDisabledBOMValues);        
             
             paneSearchParams.dgSearchParams.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
-            ShowNoFields(paneSearchParams.dtSearchParams.Rows.Count < 1, "No PADS fields specified");
+            ShowNoFields(paneSearchParams.dtSearchParams.Rows.Count < 1, paneSearchParams.dtSearchParams.Rows.Count < 1 ? "No PADS fields specified" : "");
 			Cursor.Current = Cursors.Default;
 		}
 
