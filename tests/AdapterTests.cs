@@ -300,6 +300,17 @@ namespace Valbeno.Tests
 			Assert.Equal(AssemblyRows(pForm.dtCurrentAssembly), AssemblyRows(pFrame.GetBOMForm(false).dtCurrentBOM));
 		}
 
+		[Fact]
+		public void SolidWorksCheckInClosesTheBOMWindowWithItsDialog()
+		{
+			ArrayList alNames = new ArrayList { "DocumentCheckin-UploadFolder" };
+			ArrayList alValues = new ArrayList { strFolder };
+			pFrame.SetToolkitUserOptions("CADKit", "DocumentCheckIn", ref alNames, ref alValues);
+			SolidWorksForm pForm = Shown(new SolidWorksForm(pFrame));
+			AnswerModal(() => pForm.CreateBOM(3), pDialog => pDialog.Close());
+			Assert.True(pFrame.GetBOMForm(false).IsDisposed);
+		}
+
 		//*****************************************************************************
 		// Solid Edge
 		//*****************************************************************************

@@ -1127,6 +1127,8 @@ namespace CADKit.BOM
 		{
 			DocumentCheckin pDlg = new DocumentCheckin(this, bCloseBOMOnCheckinClose);
 			pDlg.ShowDialog();
+			if (bCloseBOMOnCheckinClose)
+				Close();
 		}	//StartDocumentCheckIn
 
 	}

@@ -726,7 +726,6 @@ namespace CADKit.BOM
                 return;
             // The frame is activated before the BOM form closes.
             this.pBOMForm.pKitFrame.Activate();
-            this.pBOMForm.Close();
         }
 
         protected override void Dispose(bool disposing)
