@@ -48,6 +48,8 @@ namespace CADKit.PADS
             dgSearchParams.Columns[2].Visible = false;
             dgSearchParams.Columns[3].Visible = false;
             dgSearchParams.Columns[4].Visible = false;
+            // Next to Field: Mono's grid scrolls Field away when a cell past the hidden columns is clicked
+            dgSearchParams.Columns[5].DisplayIndex = 1;
         }
 
         public void LoadFilters(string strSelectFilter)
