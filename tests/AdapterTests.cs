@@ -139,7 +139,7 @@ namespace Valbeno.Tests
 			Assert.Equal(Path.Combine(strFolder, "design.xml"), pForm.strCurrentDesign);
 			Assert.Equal(new[] { "CAP-2001", "IC-3001", "RES-1001", "RES-1002" }, Column(pForm.paneSearchResults.dtSearchResults, "ObjectPN").OrderBy(s => s));
 
-			SearchFor(pForm, "Value", "10k");
+			SearchFor(pForm, "Attribute: Value", "10k");
 			Assert.Equal(new[] { "RES-1001" }, Column(pForm.paneSearchResults.dtSearchResults, "ObjectPN"));
 		}
 
@@ -153,7 +153,7 @@ namespace Valbeno.Tests
 			XmlElement xmlComp = DesignComponent("U2");
 			Assert.Equal("CAP-2001", xmlComp.GetAttribute("PartType"));
 			Assert.Equal("0402", xmlComp.GetAttribute("PCBDecal"));
-			Assert.Equal("CAP-2001", Attribute(xmlComp, "Part Number"));
+			Assert.Equal("100nF", Attribute(xmlComp, "Value"));
 			Assert.Equal("Capacitor 100nF 10% 0402", Attribute(xmlComp, "Description"));
 		}
 
