@@ -170,13 +170,16 @@ namespace CADKit {
         // Valbeno lookups
         /********************************************************************************/
         /// <summary>
-        /// First value of a query with one parameter, "" when there is no row.
+        /// First value of a query, "" when there is no row. astrParams holds the parameters as
+        /// name, value, name, value...
         /// </summary>
-        private string GetSQLValue(string strSQL, string strParamName, string strValue) {
+        private string GetSQLValue(string strSQL, params string[] astrParams) {
             using (SqlConnection pCon = new SqlConnection(strDBConnectString)) {
                 pCon.Open();
                 SqlCommand pCmd = new SqlCommand(strSQL, pCon);
-                pCmd.Parameters.AddWithValue(strParamName, strValue);
+                for (int i = 0; i + 1 < astrParams.Length; i += 2) {
+                    pCmd.Parameters.AddWithValue(astrParams[i], astrParams[i + 1]);
+                }
                 object oValue = pCmd.ExecuteScalar();
                 if (oValue == null || oValue == DBNull.Value) {
                     return "";
@@ -223,14 +226,7 @@ namespace CADKit {
                 if (strRev.Length < 1 && bCurrentIfBlank) {
                     strRev = GetSQLValue("SELECT Rev.Rev FROM EntryInfo INNER JOIN Rev ON EntryInfo.Rev = Rev.ID WHERE EntryInfo.ID=@ItemID", "@ItemID", strItemID);
                 }
-                using (SqlConnection pCon = new SqlConnection(strDBConnectString)) {
-                    pCon.Open();
-                    SqlCommand pCmd = new SqlCommand("SELECT ID FROM Rev WHERE EntryID=@ItemID AND Rev=@Rev", pCon);
-                    pCmd.Parameters.AddWithValue("@ItemID", strItemID);
-                    pCmd.Parameters.AddWithValue("@Rev", strRev);
-                    object oValue = pCmd.ExecuteScalar();
-                    return (oValue == null || oValue == DBNull.Value) ? "" : oValue.ToString();
-                }
+                return GetSQLValue("SELECT ID FROM Rev WHERE EntryID=@ItemID AND Rev=@Rev", "@ItemID", strItemID, "@Rev", strRev);
             } catch (Exception excp) {
                 MessageBox.Show(excp.Message, "CADKit");
                 return "";
