@@ -332,11 +332,29 @@ namespace PowerLogic
         }
 
         /// <summary>
-        /// Connections still advised remain so after this call; only the remove accessors unadvise
-        /// them.
+        /// Unadvises the connections still advised and releases the connection point, as removing
+        /// the last handler does.
         /// </summary>
         public void Dispose()
         {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (_PowerLogicAppEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
 
