@@ -105,6 +105,34 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void OptionsKeepTheAutoLoginPasswordEncryptedInTheUserSettingsFile()
+		{
+			Preferences dlgPrefs = new Preferences(NewFrame(), 0);
+			dlgPrefs.Show();
+			Application.DoEvents();
+			Prefs_Settings pPage = (Prefs_Settings)FindControl<PropertyGrid>(dlgPrefs, "pGridSettings").Parent;
+			pPage.appSettings.AutoLogin = true;
+			pPage.appSettings.Password = "secret1";
+			try
+			{
+				dlgPrefs.SaveSettings();
+				dlgPrefs.Close();
+				// Mono's settings provider keeps user.config in a folder below the local application data
+				string[] astrFiles = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories);
+				Assert.Contains(astrFiles, strFile => File.ReadAllText(strFile).Contains("CADKit.Properties.Settings"));
+				Assert.DoesNotContain(astrFiles, strFile => File.ReadAllText(strFile).Contains("secret1"));
+
+				CADKit.Properties.Settings.Default.Reload();
+				Assert.EndsWith(";Password=secret1", NewFrame().strDBConnectString);
+			}
+			finally
+			{
+				CADKit.Properties.Settings.Default["LoginPwd"] = "";
+				CADKit.Properties.Settings.Default.Save();
+			}
+		}
+
+		[Fact]
 		public void PADSFieldsPageSavesThePublicFieldSet()
 		{
 			CADKitFrame pFrame = NewFrame();

@@ -131,7 +131,12 @@ namespace Valbeno.Tests
 			Assert.Equal("9", ((NumericUpDown)pDlg.Controls.Find("tbxRowCounter", true)[0]).Value.ToString());
 			pDlg.Controls.Find("tbxServer", true)[0].Text = "localhost,14332";
 			pDlg.Controls.Find("tbxSheetName", true)[0].Text = "Parts";
+			((CheckBox)pDlg.Controls.Find("cbxAutoLogin", true)[0]).Checked = true;
+			pDlg.Controls.Find("tbxPassword", true)[0].Text = "secret1";
 			((Button)pDlg.Controls.Find("btnOK", true)[0]).PerformClick();
+			// Mono's settings provider keeps user.config in a folder below the local application data
+			Assert.DoesNotContain(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories),
+				strFile => File.ReadAllText(strFile).Contains("secret1"));
 
 			Assert.Equal("localhost,14332", OmniBOM.Properties.Settings.Default["ValbenoServer"]);
 			Assert.Equal("Parts", OmniBOM.Properties.Settings.Default["DefaultSheetName"]);
@@ -145,6 +150,7 @@ namespace Valbeno.Tests
 			Application.DoEvents();
 			Assert.Equal("localhost,14332", pDlg.Controls.Find("tbxServer", true)[0].Text);
 			Assert.Equal("Parts", pDlg.Controls.Find("tbxSheetName", true)[0].Text);
+			Assert.Equal("secret1", pDlg.Controls.Find("tbxPassword", true)[0].Text);
 			pDlg.Close();
 		}
 	}
