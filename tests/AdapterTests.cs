@@ -144,6 +144,21 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void PADSSearchShowsTheNamedVendorAttribute()
+		{
+			XmlDocument xmlToolkit = new XmlDocument();
+			xmlToolkit.Load(pFrame.strToolkitFile);
+			XmlElement xmlField = (XmlElement)xmlToolkit.DocumentElement.AppendChild(xmlToolkit.SelectSingleNode("//PADSField[Field='Description']").CloneNode(true));
+			xmlField["Field"].InnerText = "Vendor Attribute: Name";
+			xmlField["Alias"].InnerText = "Maker";
+			xmlToolkit.Save(pFrame.strToolkitFile);
+			PADSForm pForm = Shown(new PADSForm(pFrame));
+
+			SearchFor(pForm, "Vendor Attribute: Name", "Acme*");
+			Assert.Equal(new[] { "Acme Components", "Acme Components" }, Column(pForm.paneSearchResults.dtSearchResults, "Maker"));
+		}
+
+		[Fact]
 		public void PADSAddsTheSelectedPartToTheDesign()
 		{
 			PADSForm pForm = Shown(new PADSForm(pFrame));

@@ -516,7 +516,6 @@ namespace CADKit.PADS
                         strField = strField.Replace("vendor attribute:", "");
                         strField = strField.Replace("vendor info:", "");
                         strField = strField.Trim();                        
-                        strField = "UserField0" ;
                         strSQLSearchPrefix += "Vendor." + strField + strAlias;
                         bIncludeVendor = true;
                     }
