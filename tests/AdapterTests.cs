@@ -159,6 +159,28 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void PADSSearchParametersMoveAsABlockThatStopsAtTheEnds()
+		{
+			PADSForm pForm = Shown(new PADSForm(pFrame));
+			string[] astrFields = Column(pForm.paneSearchParams.dtSearchParams, "Field");
+			Action<string, int[]> pMove = (strHandler, anRows) =>
+			{
+				pForm.paneSearchParams.dgSearchParams.ClearSelection();
+				foreach (int nRow in anRows)
+					pForm.paneSearchParams.dgSearchParams.Rows[nRow].Selected = true;
+				Call(pForm.paneSearchParams, strHandler, pForm, EventArgs.Empty);
+			};
+
+			pMove("OnMoveDownSelected", new[] { 1, 2 });
+			string[] astrMoved = { astrFields[0], astrFields[3], astrFields[1], astrFields[2] };
+			Assert.Equal(astrMoved, Column(pForm.paneSearchParams.dtSearchParams, "Field"));
+			pMove("OnMoveDownSelected", new[] { 2, 3 });
+			Assert.Equal(astrMoved, Column(pForm.paneSearchParams.dtSearchParams, "Field"));
+			pMove("OnMoveUpSelected", new[] { 0, 1 });
+			Assert.Equal(astrMoved, Column(pForm.paneSearchParams.dtSearchParams, "Field"));
+		}
+
+		[Fact]
 		public void PADSAddsTheSelectedPartToTheDesign()
 		{
 			PADSForm pForm = Shown(new PADSForm(pFrame));

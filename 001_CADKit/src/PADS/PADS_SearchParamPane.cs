@@ -344,8 +344,13 @@ namespace CADKit.PADS
             int nFieldNameCount = alFieldApply.Count;
             if (alFieldSelected.Count > 0)
             {
-                // These indices are the positions before the move, in grid order, and each is
-                // applied in turn to the lists as they stand after the earlier moves.
+                // These indices are the positions before the move. A move down takes them bottom
+                // up, so each row moves before the selected rows above it, as a move up takes them
+                // top down.
+                if (nMoveDirection == 1)
+                {
+                    alFieldSelected.Reverse();
+                }
                 for (int i = 0; i < alFieldSelected.Count; i++)
                 {
                     int nIndex = (int)alFieldSelected[i];
@@ -365,11 +370,11 @@ namespace CADKit.PADS
 
                     if (nMoveDirection == -1)
                     {
-                        // The first row cannot go higher: nIndex becomes 1 so the row is
-                        // reinserted at 0, where it was.
-                        if (nIndex == 0)
+                        // The i-th selected row at index i has only selected rows above it and
+                        // cannot go higher: nIndex becomes i + 1 so it is reinserted where it was.
+                        if (nIndex == i)
                         {
-                            nIndex = 1;
+                            nIndex = i + 1;
                         }
                         alFieldNames.Insert(nIndex - 1, strFieldName);
                         alFieldValues.Insert(nIndex - 1, strFieldValue);
@@ -380,9 +385,10 @@ namespace CADKit.PADS
                     }
                     else
                     {
-                        if (nIndex == nFieldNameCount - 1)
+                        // Likewise at the bottom, where the selected rows below it stay.
+                        if (nIndex == nFieldNameCount - 1 - i)
                         {
-                            nIndex = nFieldNameCount - 2;
+                            nIndex = nFieldNameCount - 2 - i;
                         }
 
                         alFieldNames.Insert(nIndex + 1, strFieldName);
