@@ -190,7 +190,8 @@ namespace CADKit.Prefs
 
         /// <summary>
         /// Starts at index 1 because the top item cannot move up. A run of selected items moves up
-        /// one place as a block. Only Text is carried over, because items have one column.
+        /// one place as a block, and a run at the top stays. Only Text is carried over, because
+        /// items have one column.
         /// </summary>
         private void btnMoveUp_Click(object sender, EventArgs e)
         {
@@ -198,7 +199,7 @@ namespace CADKit.Prefs
             string pTxt;
             for (int i = 1; i < n; i++)
             {
-                if (lvCustomFields.Items[i].Selected)
+                if (lvCustomFields.Items[i].Selected && !lvCustomFields.Items[i - 1].Selected)
                 {
                     pTxt = lvCustomFields.Items[i].Text;
                     lvCustomFields.Items.RemoveAt(i);
@@ -216,7 +217,7 @@ namespace CADKit.Prefs
             // once.
             for (int i = n - 2; i > -1; i--)
             {
-                if (lvCustomFields.Items[i].Selected)
+                if (lvCustomFields.Items[i].Selected && !lvCustomFields.Items[i + 1].Selected)
                 {
                     pTxt = lvCustomFields.Items[i].Text;
                     lvCustomFields.Items.RemoveAt(i);

@@ -220,10 +220,10 @@ namespace CADKit.Prefs
 			int nIdx;
 			string strFieldName;
 
-			//First item is already at the top, so starting from 1
+			//First item is already at the top, so starting from 1; a selected run at the top stays
 			for (nIdx = 1; nIdx < lvCustomFields.Items.Count; nIdx++)
 			{
-				if (lvCustomFields.Items[nIdx].Selected == true)
+				if (lvCustomFields.Items[nIdx].Selected == true && lvCustomFields.Items[nIdx-1].Selected == false)
 				{
 					strFieldName = lvCustomFields.Items[nIdx].Text;
 					lvCustomFields.Items.RemoveAt(nIdx);
@@ -242,10 +242,10 @@ namespace CADKit.Prefs
 			int nIdx;
 			string strFieldName;
 
-			//Last index is already displayed at the botton, so starting with the one before
+			//Last index is already displayed at the botton, so starting with the one before; a selected run at the bottom stays
 			for (nIdx = lvCustomFields.Items.Count - 2; nIdx >= 0; nIdx--)
 			{
-				if (lvCustomFields.Items[nIdx].Selected == true)
+				if (lvCustomFields.Items[nIdx].Selected == true && lvCustomFields.Items[nIdx+1].Selected == false)
 				{
 					strFieldName = lvCustomFields.Items[nIdx].Text;
 					lvCustomFields.Items.RemoveAt(nIdx);
