@@ -202,6 +202,26 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void UploadWizardReportsADataSetItCouldNotCreate()
+		{
+			CADKit.ValbenoUpload.ValbenoUpload pDlg = new CADKit.ValbenoUpload.ValbenoUpload(pBOM);
+			pDlg.Show();
+			Application.DoEvents();
+			pDlg.ucPage1.tbxDataSetName.Text = "Broken upload";
+			// Qty mapped to a column that the BOM does not have
+			pDlg.ucPage1.lvFields.Items.Cast<ListViewItem>().First(i => i.Text == "Qty").SubItems[1].Text = "Weight";
+			Click(pDlg, "btnNext");
+			pDlg.ucPage2.rbImportMode1.Checked = true;
+			pDlg.ucPage2.tbxPN_1.Text = "ASY-9001";
+			pDlg.ucPage2.tbxECO_1.Text = "ECO-0002";
+			ArrayList alTexts = AnswerMessageBoxes(() => Click(pDlg, "btnFinish"));
+
+			Assert.Contains("Weight", Assert.Single(alTexts).ToString());
+			Assert.NotEqual(DialogResult.OK, pDlg.DialogResult);
+			pDlg.Close();
+		}
+
+		[Fact]
 		public void UploadWizardRefusesAReleasedChange()
 		{
 			CADKit.ValbenoUpload.ValbenoUpload pDlg = new CADKit.ValbenoUpload.ValbenoUpload(pBOM);

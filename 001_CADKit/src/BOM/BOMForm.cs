@@ -1042,8 +1042,9 @@ namespace CADKit.BOM
 				}	// using sqlconnection
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("The data set was not created.\n\n" + ex.Message, "CADKit");
 			}
 
 			return strRetValue;

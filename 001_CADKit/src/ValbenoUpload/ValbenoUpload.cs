@@ -137,6 +137,9 @@ namespace CADKit.ValbenoUpload
                 // The data set is created before any page is opened, so its id can be passed as
                 // impsid.
                 string strBomImportDatasetID = pBOMParent.CreateBOMImportDataSet(ucPage1.tbxDataSetName.Text.Trim(), strPartNumber, strQty, strRefdes, strFind, strItem, strUOM, strRev, strNotes, strAlternate, strSpecial, strAtt1, strAtt2, strAtt3, strAtt4, strParentPN);
+                // An empty id means the data set was not created; the error has been shown, and
+                // the dialog stays open.
+                if (strBomImportDatasetID.Length < 1) { return; }
                 string strURL = (string)CADKit.Properties.Settings.Default["ValbenoServerURL"];
                 if (strURL.Length > 0)
                 {
