@@ -282,7 +282,7 @@ namespace CADKit.SolidEdge
 				}
 
 			//The Parent Column for display/BOM
-			if (alSettings[11].ToString() == "1") { dgAssemblyItems.Columns[5].Visible = true; }
+			dgAssemblyItems.Columns[5].Visible = (alSettings[11].ToString() == "1");
 
 			//Part Attribute which must not equal the specified value for the row to be visible in dataview/bom
 			alSettings = pKitFrame.GetToolkitUserOptionMulti("CADKit", "Solid Edge", "IgnoreFields", true);
@@ -414,11 +414,13 @@ namespace CADKit.SolidEdge
 				{
 				string strFilter = "Solid Edge Assembly (*.asm)|*.asm|";
 				strFilter += "All Files (*.*)|*.*";
-				OpenFileDialog dlgOpen = new OpenFileDialog();
-				dlgOpen.Filter = strFilter;
-				if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+				using (OpenFileDialog dlgOpen = new OpenFileDialog())
 					{
-					OpenAssemblyFile(dlgOpen.FileName, true);
+					dlgOpen.Filter = strFilter;
+					if (dlgOpen.ShowDialog(this) == DialogResult.OK)
+						{
+						OpenAssemblyFile(dlgOpen.FileName, true);
+						}
 					}
 				}
 		}
@@ -441,9 +443,10 @@ namespace CADKit.SolidEdge
 		public void GetCurrentAssembly() 
 		{
 			strCurrentAssembly = "";
-			// Cleared first so a non-assembly document leaves no stale document reference. The
-			// rows already in the grid stay until an assembly loads.
+			// Cleared first so a non-assembly document leaves no stale document reference or
+			// rows from the assembly loaded before.
 			comAsmDoc = null;
+			dtCurrentAssembly.Rows.Clear();
 			if (comApp != null) 
 				{
 				lblCurrAsm.Text = "Current assembly: [Current Solid Edge document is not an assembly]";

@@ -318,7 +318,7 @@ namespace CADKit.SolidWorks
 				}
 			}
 			
-			if (alResults[12].ToString() == "1"){dgAssemblyItems.Columns[5].Visible = true;}
+			dgAssemblyItems.Columns[5].Visible = (alResults[12].ToString() == "1");
 			
 			// Load Ignore Fields
 			alResults = pKitFrame.GetToolkitUserOptionMulti("CADKit","SolidWorks","IgnoreFields", true);
@@ -484,6 +484,7 @@ namespace CADKit.SolidWorks
 			// Clear values
 			strCurrentAssembly = "";
 			comAsmDoc = null;
+			dtCurrentAssembly.Rows.Clear();
 			
 			if (comApp != null)
 			{
@@ -543,14 +544,15 @@ namespace CADKit.SolidWorks
 				string strOpen = "SolidWorks Assembly (*.sldasm)|*.sldasm|";
 				strOpen += "All Files (*.*)|*.*";
 				
-				OpenFileDialog fileDialogOpen = new OpenFileDialog();
-				
-				// Filter for assembly files
-				fileDialogOpen.Filter = strOpen;
-				
-				if( fileDialogOpen.ShowDialog(this) == DialogResult.OK )
+				using (OpenFileDialog fileDialogOpen = new OpenFileDialog())
 				{
-					OpenAssemblyFile(fileDialogOpen.FileName, true);
+					// Filter for assembly files
+					fileDialogOpen.Filter = strOpen;
+					
+					if( fileDialogOpen.ShowDialog(this) == DialogResult.OK )
+					{
+						OpenAssemblyFile(fileDialogOpen.FileName, true);
+					}
 				}
 			}
 		}
