@@ -357,12 +357,14 @@ namespace CADKit.BOM
                 // Only File is replaced by a placeholder.
                 if (alUIDs.Count > 1)
                     strFileURL = "[Multiple Files]";
-                DocumentProps documentProps = new DocumentProps(this, 1, strPartNumber, strFileURL, strTitle, strType, strVault, strVersion, bIsVaulted);
-                if (documentProps.ShowDialog() != DialogResult.OK)
-                    return;
-                // Only Type, Vault, Version and DocType are applied to the selected rows. Part
-                // Number, File and Title stay as they are.
-                this.EditDocuments(ref alUIDs, documentProps.strType, documentProps.strVault, documentProps.strVersion, documentProps.bIsVaulted);
+                using (DocumentProps documentProps = new DocumentProps(this, 1, strPartNumber, strFileURL, strTitle, strType, strVault, strVersion, bIsVaulted))
+                {
+                    if (documentProps.ShowDialog() != DialogResult.OK)
+                        return;
+                    // Only Type, Vault, Version and DocType are applied to the selected rows. Part
+                    // Number, File and Title stay as they are.
+                    this.EditDocuments(ref alUIDs, documentProps.strType, documentProps.strVault, documentProps.strVersion, documentProps.bIsVaulted);
+                }
             }
             catch (Exception ex)
             {
@@ -373,20 +375,25 @@ namespace CADKit.BOM
         private void OnAddDocument(object sender, EventArgs e)
         {
             string str = "All Files (*.*)|*.*";
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = str;
-            if (openFileDialog.ShowDialog(this) != DialogResult.OK)
-                return;
-            string fileName = openFileDialog.FileName;
+            string fileName;
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.Filter = str;
+                if (openFileDialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                fileName = openFileDialog.FileName;
+            }
             bool bIsVaulted = true;
             if (this.strDefaultDocType.ToLower() == "linked")
                 bIsVaulted = false;
             // Mode 0 marks a new document. The version starts at "1", and AddDocument then asks
             // the server for the next version.
-            DocumentProps documentProps = new DocumentProps(this, 0, "", fileName, "", this.strDefaultType, this.strDefaultVault, "1", bIsVaulted);
-            if (documentProps.ShowDialog() != DialogResult.OK)
-                return;
-            this.AddDocument(0, documentProps.strPartNumber, documentProps.strFileURL, documentProps.strTitle, documentProps.strType, documentProps.strVault, documentProps.strVersion, documentProps.bIsVaulted);
+            using (DocumentProps documentProps = new DocumentProps(this, 0, "", fileName, "", this.strDefaultType, this.strDefaultVault, "1", bIsVaulted))
+            {
+                if (documentProps.ShowDialog() != DialogResult.OK)
+                    return;
+                this.AddDocument(0, documentProps.strPartNumber, documentProps.strFileURL, documentProps.strTitle, documentProps.strType, documentProps.strVault, documentProps.strVersion, documentProps.bIsVaulted);
+            }
         }
 
         public void AddDocument(
@@ -496,6 +503,7 @@ namespace CADKit.BOM
                     }
                     row["Version"] = strVersion;
                 }
+                soapClient.Close();
             }
             catch (Exception ex)
             {
