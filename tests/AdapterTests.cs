@@ -360,6 +360,13 @@ namespace Valbeno.Tests
 			SolidEdgeForm pForm = Shown(new SolidEdgeForm(pFrame));
 			pForm.OpenAssemblyFile(Path.Combine(strFolder, "pump.xml"), true);
 			Assert.Equal(new[] { "1 BDY-100 1  Pump body", "1 SCR-200 2  Screw M4", "2 BLD-400 2 IMP-300 Blade", "2 SCR-200 1 IMP-300 Screw M4" }, AssemblyRows(pForm.dtCurrentAssembly));
+
+			// a header click sorts the rows and keeps the grid's hidden columns and headers
+			string strCustomHeader = pForm.dgAssemblyItems.Columns[11].HeaderText;
+			Call(pForm, "OnColumnHeaderClick", pForm.dgAssemblyItems, new DataGridViewCellMouseEventArgs(pForm.dtCurrentAssembly.Columns.IndexOf("Part Number"), -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+			Assert.Equal("BLD-400", pForm.dgAssemblyItems.Rows[1].Cells["Part Number"].Value);
+			Assert.False(pForm.dgAssemblyItems.Columns[0].Visible);
+			Assert.Equal(strCustomHeader, pForm.dgAssemblyItems.Columns[11].HeaderText);
 		}
 
 		[Fact]

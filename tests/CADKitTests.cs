@@ -152,6 +152,28 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void PADSFieldsPageKeepsTheRowShownBeforeAFilterChangeOutOfTheNewFilter()
+		{
+			CADKitFrame pFrame = NewFrame();
+			pFrame.strUserID = "7";
+			ArrayList alNames = new ArrayList { "Description" };
+			ArrayList alValues = new ArrayList { "Resistor%" };
+			pFrame.SetPADSLogicToolkitFilter("Resistors", ref alNames, ref alValues, "7");
+			Preferences dlgPrefs = new Preferences(pFrame, 1);
+			dlgPrefs.Show();
+			Application.DoEvents();
+			ListView lvFields = FindControl<ListView>(dlgPrefs, "lvFields");
+			lvFields.Items[0].Checked = true;
+			lvFields.Items[0].Selected = true;
+
+			FindControl<ComboBox>(dlgPrefs, "dlFilter").SelectedItem = "Resistors";
+			lvFields.Items[0].Selected = false;
+			lvFields.Items[1].Selected = true;
+			Assert.False(lvFields.Items[0].Checked);
+			dlgPrefs.Close();
+		}
+
+		[Fact]
 		public void PADSFiltersAreSavedLoadedAndDeletedByOwner()
 		{
 			CADKitFrame pFrame = NewFrame();
