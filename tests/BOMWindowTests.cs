@@ -71,7 +71,7 @@ namespace Valbeno.Tests
 		/// Runs the action and answers No/OK to each message box it shows (they would wait for a
 		/// user); returns their texts (Mono's message box form keeps it in msgbox_text).
 		/// </summary>
-		private static ArrayList AnswerMessageBoxes(Action pAction)
+		internal static ArrayList AnswerMessageBoxes(Action pAction)
 		{
 			ArrayList alTexts = new ArrayList();
 			Timer pTimer = new Timer();

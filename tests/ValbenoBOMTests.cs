@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using OmniBOM;
 using OmniBOM.UpdateWizard;
@@ -144,6 +145,23 @@ namespace Valbeno.Tests
 			Assert.Equal("R1-R3", dtRows.Rows[0]["newRef"]);
 			Assert.Equal("NEW-1", dtRows.Rows[1]["newPN"]);
 			Assert.Equal("2", dtRows.Rows[1]["newItem"].ToString());
+		}
+
+		[Fact]
+		public void UploadReportsADataSetItCouldNotCreate()
+		{
+			pFrame.Login();
+			OmniBOMView pView = NewSheet(new string[] { "PartNumber", "Qty" }, new string[] { "RES-1001", "3" });
+			OmniBOM.ValbenoUpload.ValbenoUpload pUpload = new OmniBOM.ValbenoUpload.ValbenoUpload(pView, "broken upload");
+			pUpload.Show();
+			// Qty mapped to a column that the sheet does not have
+			pUpload.ucPage1.lvFields.Items.Cast<ListViewItem>().First(i => i.Text == "Qty").SubItems[1].Text = "Weight";
+			Click(pUpload, "btnNext");
+			ArrayList alTexts = BOMWindowTests.AnswerMessageBoxes(() => Click(pUpload, "btnFinish"));
+
+			Assert.Contains("Weight", Assert.Single(alTexts).ToString());
+			Assert.NotEqual(DialogResult.OK, pUpload.DialogResult);
+			pUpload.Close();
 		}
 
 		[Fact]

@@ -858,8 +858,9 @@ namespace OmniBOM
 				}	// using sqlconnection
 
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("The data set was not created.\n\n" + ex.Message, "OmniBOM");
 			}
 
 			return strRetValue;

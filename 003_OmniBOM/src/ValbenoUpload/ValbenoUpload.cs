@@ -154,6 +154,12 @@ namespace OmniBOM.ValbenoUpload
                 string strSourceSetID = this.pBOMParent.CreateBOMImportDataSet(this.ucPage1.tbxDataSetName.Text.Trim(), strPN, strQty, strRefdes, strFind, 
                     strItem, strUOM, strRev, strNotes, strAlternate, strSpecial,
                     strAtt0, strAtt1, strAtt2, strAtt3, strParentPN);
+                // An empty id means the data set was not created; the error has been shown, and
+                // the dialog stays open.
+                if (strSourceSetID.Length < 1)
+                {
+                    return;
+                }
 
                 string strURL = (string)OmniBOM.Properties.Settings.Default["ValbenoServerURL"];
                 if (strURL.Length > 0)
