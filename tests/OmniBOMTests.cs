@@ -84,6 +84,37 @@ namespace Valbeno.Tests
 			Assert.Equal(DBNull.Value, dt.Rows[1]["Desc"]);
 		}
 
+		[Theory]
+		[InlineData("<Column /><Column>Qty</Column><Row><Cell>A</Cell><Cell>2</Cell></Row>", "Column1|Qty;A|2")]
+		[InlineData("<Column>Part Number</Column><Column>Qty</Column><Row><Cell>A</Cell><Cell /></Row><Row><Cell>B</Cell><Cell>2</Cell></Row>", "Part Number|Qty;A|;B|2")]
+		[InlineData("<Column>Part Number</Column><Column>Qty</Column><Row /><Row><Cell /><Cell>2</Cell></Row>", "Part Number|Qty;|;|2")]
+		public void EmptySelfClosingElementsKeepTheColumnsAndRows(string strSheet, string strExpected)
+		{
+			string strFile = Path.Combine(strTempDir, "empty elements.oxf");
+			File.WriteAllText(strFile, "<ValbenoData><BOMData><Sheet name=\"BOM\">" + strSheet + "</Sheet></BOMData></ValbenoData>");
+
+			DataTable dt = new ValbenoXMLFileReader(strFile).GetBOMSheetData(0);
+
+			string strRead = "";
+			foreach (DataColumn pColumn in dt.Columns)
+				strRead += (pColumn.Ordinal > 0 ? "|" : "") + pColumn.ColumnName;
+			foreach (DataRow pRow in dt.Rows)
+				strRead += ";" + string.Join("|", Array.ConvertAll(pRow.ItemArray, o => o.ToString()));
+			Assert.Equal(strExpected, strRead);
+		}
+
+		[Fact]
+		public void EmptySelfClosingSheetKeepsTheNextSheetListed()
+		{
+			string strFile = Path.Combine(strTempDir, "empty sheet.oxf");
+			File.WriteAllText(strFile, "<ValbenoData><BOMData><Sheet /><Sheet name=\"B\"><Column>Qty</Column></Sheet></BOMData></ValbenoData>");
+			ArrayList alSheets = new ArrayList();
+
+			new ValbenoXMLFileReader(strFile).GetBOMSheets(ref alSheets);
+
+			Assert.Equal(new ArrayList { "Sheet1", "B" }, alSheets);
+		}
+
 		[Fact]
 		public void CommandLineFileOpensIntoAView()
 		{

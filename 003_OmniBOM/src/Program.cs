@@ -75,8 +75,10 @@ namespace OmniBOM
                             if (strName.Length < 1)
                             {
                                 // Only the very next node is checked for text, so the name must be
-                                // the first text right after the sheet's begin tag.
-                                reader.Read(); // read name element begin tag
+                                // the first text right after the sheet's begin tag. An empty
+                                // <Sheet /> has no such node, and the next sheet must not be read.
+                                if (!reader.IsEmptyElement)
+                                    reader.Read(); // read name element begin tag
                                 if (reader.NodeType == XmlNodeType.Text)
                                     strName = reader.Value;
                             }
@@ -149,7 +151,8 @@ namespace OmniBOM
                             if (bLoadSheetData && strNodeName.Contains("column"))
                             {
                                 string strName = "";
-                                reader.Read(); // read the cell element we are in
+                                if (!reader.IsEmptyElement)
+                                    reader.Read(); // read the cell element we are in
                                 if (reader.NodeType == XmlNodeType.Text)
                                     strName = reader.Value;
                                 // An empty column header adds a column with an empty name. The
@@ -179,7 +182,8 @@ namespace OmniBOM
         // use while loop so as to not re-parse the same data as in recursive method
         public void LoadBOMRowData(ref XmlTextReader reader, int nNumCols, ref DataTable dt, int nRowIndex, string strElementName)
         {
-            bool bContinue = true;
+            // An empty <Row /> has no cells and no end tag to read up to.
+            bool bContinue = !reader.IsEmptyElement;
             int nCellIndex = 0;
             while (bContinue)
             {
@@ -193,9 +197,11 @@ namespace OmniBOM
                 else
                     if (reader.NodeType == XmlNodeType.Element && reader.Name.ToLower().Contains("cell"))
                     {
-                        // Step onto the cell's text node. An empty cell yields an end tag or the
-                        // next element instead, and the value is left as it was.
-                        reader.Read(); // read the cell element we are in
+                        // Step onto the cell's text node. An empty cell yields its end tag
+                        // instead, and an empty <Cell /> is not read past; the value is left as
+                        // it was.
+                        if (!reader.IsEmptyElement)
+                            reader.Read(); // read the cell element we are in
                         if (reader.NodeType == XmlNodeType.Text)
                             dt.Rows[nRowIndex][nCellIndex] = reader.Value;
                         // The cell index stops at the last column, so a row with more cells than
