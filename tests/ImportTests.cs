@@ -209,5 +209,31 @@ namespace Valbeno.Tests
 			Assert.Equal(new ArrayList { "Qty", "Refdes", "Item" }, pView.GetColumnNames());
 			Assert.Equal("300-002 - Capacitor", Cell(pView, 1, "Item"));
 		}
+
+		[Fact]
+		public void RowPastTheHundredthCanBeSetAsTheDataStartRow()
+		{
+			string strFile = Path.Combine(Path.GetTempPath(), "long-" + Guid.NewGuid().ToString("N") + ".csv");
+			string strText = "Part Number,Qty\n";
+			for (int i = 2; i <= 151; i++)
+				strText += "P" + i + ",1\n";
+			File.WriteAllText(strFile, strText);
+			Exception pError = null;
+			OmniBOMView pView = null;
+			RunWizard(() => pView = pFrame.OpenFile(strFile), delegate (ImporterForm pWizard)
+			{
+				if (pWizard.nCurrentPage != 3)
+					return;
+				pWizard.ucPage3.lvImportFile.Items[149].Selected = true;
+				ToolStripItem pItem = (ToolStripItem)typeof(OmniBOM.Importer.ImpWiz_Page3).GetField("startrowToolStripMenuItem",
+					System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pWizard.ucPage3);
+				pError = Record.Exception(() => pItem.PerformClick());
+			});
+			File.Delete(strFile);
+
+			Assert.Null(pError);
+			Assert.Equal(new[] { "P150", "P151" }, new[] { Cell(pView, 0, "Part Number"), Cell(pView, 1, "Part Number") });
+			Assert.Equal(2, pView.dtCurrentSheet.Rows.Count);
+		}
 	}
 }

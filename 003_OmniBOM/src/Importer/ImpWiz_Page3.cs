@@ -256,7 +256,9 @@ namespace OmniBOM.Importer
 			this.tbxDataStartRow.Enabled	= true;
 
 			// Each value must lie within the control's Minimum to Maximum range, which the
-			// designer leaves at the defaults of 0 to 100.
+			// designer leaves at the defaults of 0 to 100; the maximum takes in every file row.
+			this.tbxFieldNamesRow.Maximum	= Math.Max(100, nFileRows - 1);
+			this.tbxDataStartRow.Maximum	= Math.Max(100, nFileRows - 1);
 			this.tbxFieldNamesRow.Value		= nFirstFieldRow;
 			this.tbxDataStartRow.Value		= nFirstImportRow;
 
