@@ -211,6 +211,21 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void MergeWithTheNoneTokenJoinsWithoutADelimiter()
+		{
+			OmniBOMView pView = Open("bom.csv", delegate (ImporterForm pWizard)
+			{
+				if (pWizard.nCurrentPage == 5)
+				{
+					ArrayList alColumns = new ArrayList { "Part Number", "Description" };
+					pWizard.ucPage5.MergeColumns(ref alColumns, "Item", "{None}", true);
+				}
+			});
+
+			Assert.Equal("300-002Capacitor", Cell(pView, 1, "Item"));
+		}
+
+		[Fact]
 		public void RowPastTheHundredthCanBeSetAsTheDataStartRow()
 		{
 			string strFile = Path.Combine(Path.GetTempPath(), "long-" + Guid.NewGuid().ToString("N") + ".csv");

@@ -480,7 +480,7 @@ namespace OmniBOM.Importer
             if (strDelimChar.ToLower() == "{none}" || strDelimChar.ToLower() == "[none]" ||
                 strDelimChar.ToLower() == "<none>")
             {
-                strDelimChar = ",";
+                strDelimChar = "";
             }
 
             if (strDelimChar.ToLower() == "{tab}" || strDelimChar.ToLower() == "[tab]" ||
