@@ -226,6 +226,26 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void DeleteOnPageFiveWithTheNewRowSelectedDeletesTheOtherRows()
+		{
+			Exception pError = null;
+			OmniBOMView pView = Open("bom.csv", delegate (ImporterForm pWizard)
+			{
+				if (pWizard.nCurrentPage != 5)
+					return;
+				DataGridView dgRows = pWizard.ucPage5.dgImportSource;
+				dgRows.Rows[0].Selected = true;
+				dgRows.Rows[dgRows.NewRowIndex].Selected = true;
+				ToolStrip pTools = (ToolStrip)pWizard.ucPage5.Controls.Find("toolStrip1", false)[0];
+				pError = Record.Exception(() => pTools.Items["toolStripDelete"].PerformClick());
+			});
+
+			Assert.Null(pError);
+			Assert.Equal(1, pView.dtCurrentSheet.Rows.Count);
+			Assert.Equal("Capacitor", Cell(pView, 0, "Description"));
+		}
+
+		[Fact]
 		public void RowPastTheHundredthCanBeSetAsTheDataStartRow()
 		{
 			string strFile = Path.Combine(Path.GetTempPath(), "long-" + Guid.NewGuid().ToString("N") + ".csv");

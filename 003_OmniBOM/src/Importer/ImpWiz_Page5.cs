@@ -540,10 +540,11 @@ namespace OmniBOM.Importer
             if (dgImportSource.SelectedRows.Count > 0)
             {
                 // Runs bottom-up so that removing a row does not shift the indexes still to be
-                // checked. Grid index n equals table index n because sorting is disabled.
+                // checked. Grid index n equals table index n because sorting is disabled; the
+                // grid's new row has no table row.
                 for (int n = dgImportSource.Rows.Count - 1; n >= 0; n--)
                 {
-                    if (dgImportSource.Rows[n].Selected)
+                    if (dgImportSource.Rows[n].Selected && !dgImportSource.Rows[n].IsNewRow)
                     {
                         dtImportSource.Rows.RemoveAt(n);
                     }
