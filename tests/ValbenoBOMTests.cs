@@ -74,6 +74,31 @@ namespace Valbeno.Tests
 			Assert.Equal("ASY-9001 Rev B", dtSheet.TableName);
 		}
 
+		/// <summary>
+		/// Calls the grid's cell click handler of pOwner as .NET's grid calls it for a click on a
+		/// column header, with row index -1 (Mono's grid raises no cell event for a header).
+		/// </summary>
+		private static void ClickHeader(object pOwner, string strHandler, DataGridView dgGrid, int nColumn)
+		{
+			pOwner.GetType().GetMethod(strHandler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+				.Invoke(pOwner, new object[] { dgGrid, new DataGridViewCellEventArgs(nColumn, -1) });
+		}
+
+		[Fact]
+		public void HeaderDoubleClickInTheOpenDialogPicksNoItem()
+		{
+			OpenValbenoBOM pDlg = new OpenValbenoBOM(pFrame.NewHiddenBOM(), 0);
+			pDlg.Show();
+			DataGridView dgItems = (DataGridView)pDlg.Controls.Find("dgBOMItems", false)[0];
+			dgItems.Rows[0].Selected = true;
+
+			ClickHeader(pDlg, "OnCellDoubleClick", dgItems, 0);
+
+			Assert.Equal(DialogResult.None, pDlg.DialogResult);
+			Assert.Equal("", pDlg.strPartNumber);
+			pDlg.Close();
+		}
+
 		[Fact]
 		public void UpdateFromValbenoFillsDescriptionsAndMarksRowsNotFound()
 		{

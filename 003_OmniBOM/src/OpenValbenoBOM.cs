@@ -553,7 +553,9 @@ namespace OmniBOM
 
         private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.GetSelectedPartNumber();
+            // Row -1 is a column header, which picks no row.
+            if (e.RowIndex > -1)
+                this.GetSelectedPartNumber();
         }
 
         private void OnRowHeaderDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
