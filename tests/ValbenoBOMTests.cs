@@ -139,6 +139,21 @@ namespace Valbeno.Tests
 		}
 
 		[Fact]
+		public void HeaderClicksOnTheSearchPageChangeNeitherCriteriaNorBOM()
+		{
+			OmniBOMView pView = NewSheet(new string[] { "Part Number", "Value" }, new string[] { "RES-1001", "10k" });
+			SearchValbeno pWizard = new SearchValbeno(pView, 1);
+			pWizard.Show();
+			Click(pWizard, "btnNext");
+			Click(pWizard, "btnNext");
+
+			ClickHeader(pWizard.ucPage3, "OnCriteriaCellClick", pWizard.ucPage3.dgCriteria, 1);
+			ClickHeader(pWizard.ucPage3, "OnCriteriaCellDoubleClick", pWizard.ucPage3.dgCriteria, 1);
+			Assert.Equal("=", pWizard.ucPage3.dgCriteria[1, 0].Value);
+			pWizard.Close();
+		}
+
+		[Fact]
 		public void UploadCreatesTheBOMImportDataSet()
 		{
 			pFrame.Login();

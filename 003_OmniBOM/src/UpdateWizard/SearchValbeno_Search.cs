@@ -670,7 +670,8 @@ namespace OmniBOM.UpdateWizard
 
 		private void OnCriteriaCellClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			if(e.ColumnIndex == 1)
+			// Row -1 is the column header, which has no operator to swap.
+			if(e.ColumnIndex == 1 && e.RowIndex > -1)
 			{
 				SwapCriteriaOperator(e.RowIndex,"");
 			}
@@ -678,7 +679,7 @@ namespace OmniBOM.UpdateWizard
 
 		private void OnCriteriaCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			if(e.ColumnIndex == 1)
+			if(e.ColumnIndex == 1 && e.RowIndex > -1)
 			{
 				SwapCriteriaOperator(e.RowIndex,"");
 			}
