@@ -150,6 +150,12 @@ namespace Valbeno.Tests
 			ClickHeader(pWizard.ucPage3, "OnCriteriaCellClick", pWizard.ucPage3.dgCriteria, 1);
 			ClickHeader(pWizard.ucPage3, "OnCriteriaCellDoubleClick", pWizard.ucPage3.dgCriteria, 1);
 			Assert.Equal("=", pWizard.ucPage3.dgCriteria[1, 0].Value);
+
+			pWizard.ucPage3.dgCriteria[2, 0].Value = "IC-3001";
+			pWizard.ucPage3.RunSearch();
+			pWizard.ucPage3.dgResults.Rows[0].Selected = true;
+			ClickHeader(pWizard.ucPage3, "OnResultsCellDoubleClick", pWizard.ucPage3.dgResults, 0);
+			Assert.Equal(1, pView.dtCurrentSheet.Rows.Count);
 			pWizard.Close();
 		}
 

@@ -707,7 +707,9 @@ namespace OmniBOM.UpdateWizard
 
 		private void OnResultsCellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
 		{
-			AddUpdateSelectedRow();
+			// Row -1 is a column header, which picks no result.
+			if(e.RowIndex > -1)
+				AddUpdateSelectedRow();
 		}
 
 		public void AddUpdateSelectedRow()
