@@ -129,6 +129,31 @@ namespace Valbeno.Tests
 			Directory.Delete(strDir, true);
 		}
 
+		[Theory]
+		[InlineData(null)]
+		[InlineData("not an index")]
+		public void ScriptListIsEmptyWhenTheIndexFileIsMissingOrUnreadable(string strContent)
+		{
+			string strIndex = Path.Combine(Path.GetTempPath(), "scripts-" + Guid.NewGuid().ToString("N") + ".oxf");
+			if (strContent != null)
+				File.WriteAllText(strIndex, strContent);
+			OmniBOM.Properties.Settings.Default["ScriptsIndexFile"] = strIndex;
+
+			OmniBOM.Scripting.ScriptingDlg pDlg = new OmniBOM.Scripting.ScriptingDlg(new OmniBOMFrame());
+			Exception pError = null;
+			System.Threading.ThreadExceptionEventHandler pHandler = (o, e) => pError = e.Exception;
+			Application.ThreadException += pHandler;
+			pDlg.Show();
+			Application.ThreadException -= pHandler;
+			OmniBOM.Properties.Settings.Default.Reset();
+			File.Delete(strIndex);
+
+			// Mono hands an exception of the Load handler to Application.ThreadException.
+			Assert.Null(pError);
+			Assert.Empty(((ListView)Field(pDlg, "lvScriptList")).Items);
+			pDlg.Close();
+		}
+
 		private static object Field(object pObject, string strName)
 		{
 			return pObject.GetType().GetField(strName, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(pObject);

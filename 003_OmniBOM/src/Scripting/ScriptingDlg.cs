@@ -265,7 +265,8 @@ namespace OmniBOM.Scripting
         /// <summary>
         /// Appends the name, description and file attributes of every element at any depth whose
         /// name contains "scriptfile" in any case. A missing attribute becomes an empty string, so
-        /// the three lists stay the same length.
+        /// the three lists stay the same length. A missing or malformed file ends the reading, and
+        /// the lists keep what was read before.
         /// </summary>
         private void LoadScriptsXMLFile(string strScriptIndexFile,
                         ref ArrayList alNames,
@@ -274,26 +275,35 @@ namespace OmniBOM.Scripting
         {
             //Load scripts index file
             XmlTextReader reader = new XmlTextReader(strScriptIndexFile);
-            // With no resolver, external DTDs and entities are not fetched.
-            reader.XmlResolver = null;
-            reader.WhitespaceHandling = WhitespaceHandling.None;
-            // This positions on the root element, and the loop's first Read moves past it, so the
-            // root itself is never tested.
-            reader.MoveToContent();
-
-            while (reader.Read())
+            try
             {
-                if (reader.NodeType == XmlNodeType.Element)
+                // With no resolver, external DTDs and entities are not fetched.
+                reader.XmlResolver = null;
+                reader.WhitespaceHandling = WhitespaceHandling.None;
+                // This positions on the root element, and the loop's first Read moves past it, so
+                // the root itself is never tested.
+                reader.MoveToContent();
+
+                while (reader.Read())
                 {
-                    if (reader.Name.ToLower().Contains("scriptfile"))
+                    if (reader.NodeType == XmlNodeType.Element)
                     {
-                        alNames.Add(GetXMLNodeAttribute(ref reader, "name", ""));
-                        alDesc.Add(GetXMLNodeAttribute(ref reader, "description", ""));
-                        alFiles.Add(GetXMLNodeAttribute(ref reader, "file", ""));
+                        if (reader.Name.ToLower().Contains("scriptfile"))
+                        {
+                            alNames.Add(GetXMLNodeAttribute(ref reader, "name", ""));
+                            alDesc.Add(GetXMLNodeAttribute(ref reader, "description", ""));
+                            alFiles.Add(GetXMLNodeAttribute(ref reader, "file", ""));
+                        }
                     }
                 }
             }
-            reader.Close();
+            catch
+            {
+            }
+            finally
+            {
+                reader.Close();
+            }
         }
 
         /// <summary>
