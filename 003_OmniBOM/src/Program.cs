@@ -43,9 +43,10 @@ namespace OmniBOM
         public void GetBOMSheets(ref ArrayList alSheetNames)
         {
             alSheetNames.Clear();
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = new XmlTextReader(strOXFFile);
+                reader = new XmlTextReader(strOXFFile);
                 reader.XmlResolver = null;
                 reader.WhitespaceHandling = WhitespaceHandling.None;
                 reader.MoveToContent();
@@ -90,11 +91,14 @@ namespace OmniBOM
                         }
                     }
                 }
-
-                reader.Close();
             }
             catch
             {
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
         }
 
@@ -104,77 +108,82 @@ namespace OmniBOM
             DataTable dt = new DataTable();
 
             XmlTextReader reader = new XmlTextReader(strOXFFile);
-            reader.XmlResolver = null;
-            reader.WhitespaceHandling = WhitespaceHandling.None;
-            reader.MoveToContent();
-
-            // list of all tables
-            ArrayList alSheetTables = new ArrayList();
-            // list of columns
-            ArrayList alSheetColumns = new ArrayList();
-
-            // Starts at -1 so the first sheet element found becomes index 0.
-            int nSheetCount = -1;
-            bool bDataElementFound = false;
-            bool bLoadSheetData = false;
-            if (reader.NodeType == XmlNodeType.Element)
-                if (reader.Name.ToLower() == "bomdata")
-                    bDataElementFound = true;
-
-            while (reader.Read())
+            try
             {
+                reader.XmlResolver = null;
+                reader.WhitespaceHandling = WhitespaceHandling.None;
+                reader.MoveToContent();
+
+                // list of all tables
+                ArrayList alSheetTables = new ArrayList();
+                // list of columns
+                ArrayList alSheetColumns = new ArrayList();
+
+                // Starts at -1 so the first sheet element found becomes index 0.
+                int nSheetCount = -1;
+                bool bDataElementFound = false;
+                bool bLoadSheetData = false;
                 if (reader.NodeType == XmlNodeType.Element)
-                {
-                    string strNodeName = reader.Name.ToLower();
-                    if (strNodeName == "bomdata")
+                    if (reader.Name.ToLower() == "bomdata")
                         bDataElementFound = true;
 
-                    // if the element name contains sheet, we know we are in a new sheet
-                    if (bDataElementFound && strNodeName.Contains("sheet"))
+                while (reader.Read())
+                {
+                    if (reader.NodeType == XmlNodeType.Element)
                     {
-                        nSheetCount++;
-                        if (nSheetCount == nSheetIndex)
+                        string strNodeName = reader.Name.ToLower();
+                        if (strNodeName == "bomdata")
+                            bDataElementFound = true;
+
+                        // if the element name contains sheet, we know we are in a new sheet
+                        if (bDataElementFound && strNodeName.Contains("sheet"))
                         {
-                            // Clearing here means that if more than one sheet element reaches the
-                            // requested index, the table is reset each time.
-                            dt.Rows.Clear();
-                            dt.Columns.Clear();
-                            bLoadSheetData = true;
+                            nSheetCount++;
+                            if (nSheetCount == nSheetIndex)
+                            {
+                                // Clearing here means that if more than one sheet element reaches the
+                                // requested index, the table is reset each time.
+                                dt.Rows.Clear();
+                                dt.Columns.Clear();
+                                bLoadSheetData = true;
+                            }
+                            else
+                                bLoadSheetData = false;
                         }
                         else
-                            bLoadSheetData = false;
-                    }
-                    else
-                    {
-                        // load column
-                        if (bDataElementFound)
-                            if (bLoadSheetData && strNodeName.Contains("column"))
-                            {
-                                string strName = "";
-                                if (!reader.IsEmptyElement)
-                                    reader.Read(); // read the cell element we are in
-                                if (reader.NodeType == XmlNodeType.Text)
-                                    strName = reader.Value;
-                                // An empty column header adds a column with an empty name. The
-                                // DataTable then gives it a default name.
-                                dt.Columns.Add(strName);
-                            }
+                        {
+                            // load column
+                            if (bDataElementFound)
+                                if (bLoadSheetData && strNodeName.Contains("column"))
+                                {
+                                    string strName = "";
+                                    if (!reader.IsEmptyElement)
+                                        reader.Read(); // read the cell element we are in
+                                    if (reader.NodeType == XmlNodeType.Text)
+                                        strName = reader.Value;
+                                    // An empty column header adds a column with an empty name. The
+                                    // DataTable then gives it a default name.
+                                    dt.Columns.Add(strName);
+                                }
 
-                        // go through the row data if necessary
-                        if (bDataElementFound)
-                            if (bLoadSheetData && strNodeName.Contains("row"))
-                            {
-                                // The new row's index is taken before Add, so it points at the row
-                                // being filled.
-                                int nRowIndex = dt.Rows.Count;
-                                dt.Rows.Add(dt.NewRow());
-                                LoadBOMRowData(ref reader, dt.Columns.Count, ref dt, nRowIndex, strNodeName);
-                            }
+                            // go through the row data if necessary
+                            if (bDataElementFound)
+                                if (bLoadSheetData && strNodeName.Contains("row"))
+                                {
+                                    // The new row's index is taken before Add, so it points at the row
+                                    // being filled.
+                                    int nRowIndex = dt.Rows.Count;
+                                    dt.Rows.Add(dt.NewRow());
+                                    LoadBOMRowData(ref reader, dt.Columns.Count, ref dt, nRowIndex, strNodeName);
+                                }
+                        }
                     }
                 }
             }
-
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
 
             return dt;
         }
@@ -202,11 +211,12 @@ namespace OmniBOM
                         // it was.
                         if (!reader.IsEmptyElement)
                             reader.Read(); // read the cell element we are in
-                        if (reader.NodeType == XmlNodeType.Text)
+                        if (reader.NodeType == XmlNodeType.Text && nNumCols > 0)
                             dt.Rows[nRowIndex][nCellIndex] = reader.Value;
                         // The cell index stops at the last column, so a row with more cells than
                         // columns overwrites the last column instead of going out of range. With 3
-                        // columns and 5 cells, cells 3, 4 and 5 all land in column index 2.
+                        // columns and 5 cells, cells 3, 4 and 5 all land in column index 2. A
+                        // sheet without columns keeps no cell text.
                         if (nCellIndex < (nNumCols - 1))
                             nCellIndex++;
                     }

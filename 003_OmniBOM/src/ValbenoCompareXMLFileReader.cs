@@ -21,9 +21,10 @@ namespace OmniBOM
         // the sheet or revision
         public void GetCompareData(ref int nSourceType, ref string strSourceItem, ref string strSourceSheet, ref int nCompareType, ref string strCompareItem, ref string strCompareSheet)
         {
+            XmlTextReader reader = null;
             try
             {
-                XmlTextReader reader = OpenCompareData();
+                reader = OpenCompareData();
                 while (ReadCompareElement(ref reader))
                 {
                     string strNodeName = reader.Name.ToLower();
@@ -40,10 +41,14 @@ namespace OmniBOM
                         strCompareSheet = GetXMLNodeAttribute(ref reader, "cfg", "");
                     }
                 }
-                reader.Close();
             }
             catch
             {
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
         }
 
@@ -57,21 +62,27 @@ namespace OmniBOM
             strRefdesField = "";
 
             XmlTextReader reader = OpenCompareData();
-            while (ReadCompareElement(ref reader))
+            try
             {
-                string strNodeName = reader.Name.ToLower();
-                if (strNodeName == "comparefield")
+                while (ReadCompareElement(ref reader))
                 {
-                    alSourceFields.Add(GetXMLNodeAttribute(ref reader, "src", ""));
-                    alCompareFields.Add(GetXMLNodeAttribute(ref reader, "cmp", ""));
-                    alViewOnly.Add(GetXMLNodeAttribute(ref reader, "view", "0"));
+                    string strNodeName = reader.Name.ToLower();
+                    if (strNodeName == "comparefield")
+                    {
+                        alSourceFields.Add(GetXMLNodeAttribute(ref reader, "src", ""));
+                        alCompareFields.Add(GetXMLNodeAttribute(ref reader, "cmp", ""));
+                        alViewOnly.Add(GetXMLNodeAttribute(ref reader, "view", "0"));
+                    }
+                    if (strNodeName == "comparetype" && GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "match")
+                        strMatchField = GetXMLNodeAttribute(ref reader, "src", "");
+                    if (strNodeName == "refdesfield")
+                        strRefdesField = GetXMLNodeAttribute(ref reader, "src", "");
                 }
-                if (strNodeName == "comparetype" && GetXMLNodeAttribute(ref reader, "type", "").ToLower() == "match")
-                    strMatchField = GetXMLNodeAttribute(ref reader, "src", "");
-                if (strNodeName == "refdesfield")
-                    strRefdesField = GetXMLNodeAttribute(ref reader, "src", "");
             }
-            reader.Close();
+            finally
+            {
+                reader.Close();
+            }
         }
 
         private XmlTextReader OpenCompareData()
