@@ -838,8 +838,8 @@ namespace OmniBOM
 							}
 							
 							// A change is written as a From row (source) and a To row (compare).
-							// Differing cells are bolded and shaded, and a blank spacer row
-							// follows each pair.
+							// Differing cells, view-only fields aside, are bolded and shaded, and a
+							// blank spacer row follows each pair.
 							this.strSummaryChange = this.strSummaryChange + "<tr><td class=\"White\"><b>From</b></td>";
 							ListViewItem objSummaryItem1 = new ListViewItem();
 							objSummaryItem1.Text = "From";
@@ -847,7 +847,7 @@ namespace OmniBOM
 							{
 								strValue = objNewItem.SubItems[nC + 2].Text;
 								strCompareTo = objNewItem.SubItems[nC + 4 + nColCount].Text;
-								if (strValue.ToLower() != strCompareTo.ToLower())
+								if ((arrayViewFields[nC].ToString() != "1")&&(strValue.ToLower() != strCompareTo.ToLower()))
 								{
 									this.strSummaryChange = this.strSummaryChange +
 															"<td class=\"White\" style=\"background-color:" + ColorTranslator.ToHtml(this.clrChangeRow) + ";\"><b>" + pBOMFrame.PrepareHTMLString(strValue) + "</b></td>";
@@ -869,7 +869,7 @@ namespace OmniBOM
 							{
 								strValue = objNewItem.SubItems[nC + 4 + nColCount].Text;
 								strCompareTo = objNewItem.SubItems[nC + 2].Text;
-								if (strValue.ToLower() != strCompareTo.ToLower())
+								if ((arrayViewFields[nC].ToString() != "1")&&(strValue.ToLower() != strCompareTo.ToLower()))
 								{
 									this.strSummaryChange = this.strSummaryChange +
 															"<td class=\"White\" style=\"background-color:" + ColorTranslator.ToHtml(this.clrChangeRow) + ";\"><b>" + pBOMFrame.PrepareHTMLString(strValue) + "</b></td>";
