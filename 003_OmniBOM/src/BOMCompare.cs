@@ -433,9 +433,10 @@ namespace OmniBOM
 		
 		public void RunCompare()
 		{
+			SystemServicesSoapClient ValbenoSystemServices = null;
 			try
 			{
-				SystemServicesSoapClient ValbenoSystemServices = new SystemServicesSoapClient();
+				ValbenoSystemServices = new SystemServicesSoapClient();
 				ArrayList arrayTempValues = new ArrayList();
 				ArrayList arrayCompareValues = new ArrayList();
 				ListViewItem objNewItem;
@@ -1001,6 +1002,13 @@ namespace OmniBOM
 			catch (System.Exception objErr)
 			{
 				MessageBox.Show(objErr.Message, "OmniBOM");
+			}
+			finally
+			{
+				// Abort releases the client's channel without the exception Close throws when
+				// a failed call has faulted it.
+				if (ValbenoSystemServices != null)
+					ValbenoSystemServices.Abort();
 			}
 		}
 
