@@ -362,8 +362,10 @@ namespace OmniBOM
         //----------------------------
         private void OnPreviewData(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            ImpWizPreview oDlg = new ImpWizPreview(this);
-            oDlg.ShowDialog();
+            using (ImpWizPreview oDlg = new ImpWizPreview(this))
+            {
+                oDlg.ShowDialog();
+            }
         }
 
         //----------------------------------

@@ -225,11 +225,12 @@ namespace OmniBOM.Compare
         {
             OmniBOMView pBOMTempView = pBOMFrame.NewHiddenBOM();
 
-            OpenValbenoBOM dlgValbenoOpen = new OpenValbenoBOM(pBOMTempView, 0);
-
-            if (dlgValbenoOpen.ShowDialog() == DialogResult.OK)
+            using (OpenValbenoBOM dlgValbenoOpen = new OpenValbenoBOM(pBOMTempView, 0))
             {
-                ReadValbenoBOM(pBOMTempView, nMode, dlgValbenoOpen.strPartNumber, dlgValbenoOpen.strRev);
+                if (dlgValbenoOpen.ShowDialog() == DialogResult.OK)
+                {
+                    ReadValbenoBOM(pBOMTempView, nMode, dlgValbenoOpen.strPartNumber, dlgValbenoOpen.strRev);
+                }
             }
 
             // The view is closed whether or not the dialog was confirmed.

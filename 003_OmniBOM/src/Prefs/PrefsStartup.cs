@@ -208,18 +208,20 @@ namespace OmniBOM.Prefs
 
 		private void OnAdd(object sender, System.EventArgs e)
 		{
-			InputFormText prompt = new InputFormText("Field Names", "Specify new field name:", "", false, true);
-			if (prompt.ShowDialog() == DialogResult.OK)
+			using (InputFormText prompt = new InputFormText("Field Names", "Specify new field name:", "", false, true))
 			{
-				string strVal = prompt.strNewValue;
-				ArrayList strNames = this.ExpandDelimitedString(strVal, ";", false);
-				foreach (string strName in strNames)
+				if (prompt.ShowDialog() == DialogResult.OK)
 				{
-					// Case-insensitive check against the current list, which includes names added
-					// earlier in this loop, so "A;a" adds only "A".
-					if (this.GetCustomFieldIndex(strName, -1) == -1)
+					string strVal = prompt.strNewValue;
+					ArrayList strNames = this.ExpandDelimitedString(strVal, ";", false);
+					foreach (string strName in strNames)
 					{
-						this.lvCustColumns.Items.Add(strName);
+						// Case-insensitive check against the current list, which includes names added
+						// earlier in this loop, so "A;a" adds only "A".
+						if (this.GetCustomFieldIndex(strName, -1) == -1)
+						{
+							this.lvCustColumns.Items.Add(strName);
+						}
 					}
 				}
 			}

@@ -179,10 +179,12 @@ namespace OmniBOM.UpdateWizard
             {
                 // Ask for field to assign to
                 string strText = "Update " + strValbeno + " to BOM field:";
-                InputFormDropList ipt = new InputFormDropList("Update BOM Field", strText, ref alBOMFields,lvUpdateFields.Items[nRowIndex ].SubItems[1].Text,false,false);
-                if (ipt.ShowDialog() == DialogResult.OK)
+                using (InputFormDropList ipt = new InputFormDropList("Update BOM Field", strText, ref alBOMFields,lvUpdateFields.Items[nRowIndex ].SubItems[1].Text,false,false))
                 {
-                    strRes = ipt.strNewValue;
+                    if (ipt.ShowDialog() == DialogResult.OK)
+                    {
+                        strRes = ipt.strNewValue;
+                    }
                 }
             }
             if (strRes.Length > 0)
@@ -250,11 +252,13 @@ namespace OmniBOM.UpdateWizard
                 if (lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].Checked)
                 {
                     string strText = "Update " + lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].Text + " to BOM field:";
-                    InputFormDropList ipt = new InputFormDropList("Update BOM Field", strText, ref alBOMFields, lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].SubItems[1].Text, false, false);
-                    if (ipt.ShowDialog() == DialogResult.OK)
+                    using (InputFormDropList ipt = new InputFormDropList("Update BOM Field", strText, ref alBOMFields, lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].SubItems[1].Text, false, false))
                     {
-                        lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].SubItems[1].Text = ipt.strNewValue;
-                        lvUpdateFields.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+                        if (ipt.ShowDialog() == DialogResult.OK)
+                        {
+                            lvUpdateFields.Items[lvUpdateFields.SelectedItems[0].Index].SubItems[1].Text = ipt.strNewValue;
+                            lvUpdateFields.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
+                        }
                     }
                 }
                 else

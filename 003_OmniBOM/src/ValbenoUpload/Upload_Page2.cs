@@ -365,19 +365,23 @@ namespace OmniBOM.ValbenoUpload
 
 		private void btnBrowse2_1_Click(object sender, System.EventArgs e)
 		{
-			OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 2);
-			if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			using (OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 2))
 			{
-				this.tbxECO_2.Text = dlg.strPartNumber;
+				if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				{
+					this.tbxECO_2.Text = dlg.strPartNumber;
+				}
 			}
 		}
 
 		private void btnBrowse1_2_Click(object sender, System.EventArgs e)
 		{
-			OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 2);
-			if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			using (OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 2))
 			{
-				this.tbxECO_1.Text = dlg.strPartNumber;
+				if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				{
+					this.tbxECO_1.Text = dlg.strPartNumber;
+				}
 			}
 		}
 
@@ -386,11 +390,13 @@ namespace OmniBOM.ValbenoUpload
 		{
 			// Mode 1 of this dialog fills both part number and revision. The change browsers use
 			// mode 2 and take only the number.
-			OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 1);
-			if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+			using (OpenValbenoBOM dlg = new OpenValbenoBOM(this.pBOMParent, 1))
 			{
-				this.tbxPN_1.Text = dlg.strPartNumber;
-				this.tbxRev.Text = dlg.strRev;
+				if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+				{
+					this.tbxPN_1.Text = dlg.strPartNumber;
+					this.tbxRev.Text = dlg.strRev;
+				}
 			}
 
 		}
