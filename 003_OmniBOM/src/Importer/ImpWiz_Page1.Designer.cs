@@ -139,10 +139,11 @@ namespace OmniBOM.Importer
         }
 
         private void OnClickLinkFile(object sender, LinkLabelLinkClickedEventArgs e) {
-            Process p1 = new Process();
-            p1.EnableRaisingEvents = false;
-            p1.StartInfo.FileName = lnkFileName.Text;
-            p1.Start();
+            using (Process p1 = new Process()) {
+                p1.EnableRaisingEvents = false;
+                p1.StartInfo.FileName = lnkFileName.Text;
+                p1.Start();
+            }
         }
 
         private void OnAppendToBOMChanged(object sender, EventArgs e) {
